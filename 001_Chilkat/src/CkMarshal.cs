@@ -41,6 +41,35 @@ namespace Chilkat
 		}
 
 		/// <summary>
+		/// Decodes a null-terminated UTF-8 string; a null pointer gives "".
+		/// </summary>
+		public static unsafe string Utf8ToString(sbyte *x)
+		{
+			if (x == null)
+				return "";
+
+			int len = 0;
+			while (x[len] != 0)
+				len++;
+			return System.Text.Encoding.UTF8.GetString((byte *)x, len);
+		}
+
+		/// <summary>
+		/// Copies the text of a native XString; a null pointer gives null.
+		/// </summary>
+		public static unsafe string XToString(XString *x)
+		{
+			if (x == null)
+				return null;
+
+			int n = Module1.bmi(x);
+			char[] chars = new char[n];
+			for (int i = 0; i < n; i++)
+				chars[i] = Module1.bns(x, i);
+			return new string(chars);
+		}
+
+		/// <summary>
 		/// Copies up to *length bytes of x into newly allocated native memory and returns it; the
 		/// caller must pass the result to free. On return *length holds the count actually copied.
 		/// </summary>
@@ -112,7 +141,7 @@ namespace Chilkat
 				    byte *xTStr;
 				    // The temporary UTF-16 buffer is freed right after the native call, so the
 				    // callee must copy it; s.Length counts UTF-16 chars, not bytes.
-				    IntPtr xPtr = Marshal.StringToHGlobalPelbenor(s);
+				    IntPtr xPtr = Marshal.StringToHGlobalUni(s);
 				    xTStr = (byte*)xPtr.ToPointer();
 				    Module1.imr(x,xTStr,s.Length);		    
 				    Marshal.FreeHGlobal((IntPtr)xTStr);

@@ -417,6 +417,70 @@ using System.Runtime.InteropServices;
 
 
         /**
+         * <b>LastErrorText</b> (RO, String)
+         */
+        public unsafe string LastErrorText {
+            get {
+                ClsGlobal *cPtr = m_impl;
+                if (cPtr == null)
+                {
+                    return null;
+                }
+				
+				XString *xStr = Module1.aso();
+				Module1.CkObject_getLastErrorText((ClsBase *)cPtr, xStr);
+				string retStrVal = CkMarshal.XToString(xStr);
+				Module1.XString_delete(xStr);
+
+                GC.KeepAlive(this);
+
+                return retStrVal;
+            }
+        }
+
+        /**
+         * <b>UnlockBundle</b>: unlocks the core with an unlock code; LastErrorText says why when it fails.
+         */
+        [return: MarshalAs (UnmanagedType.U1)]
+        public unsafe bool UnlockBundle(string unlockCode)
+        {
+            ClsGlobal *cPtr = m_impl;
+            if (cPtr == null)
+            {
+                return false;
+            }
+
+			XString *xCode = Module1.aso();
+			CkMarshal.StringToX(unlockCode, xCode);
+			bool retBoolVal = Module1.Global_unlockBundle(cPtr, xCode);
+			Module1.XString_delete(xCode);
+
+            GC.KeepAlive(this);
+
+            return retBoolVal;
+        }
+
+        // Both release paths give back the reference that the constructor took, once: m_impl is
+        // cleared first, so a second Dispose finds nothing to release.
+        private unsafe void jay()
+        {
+            lock (m_lockImpl)
+            {
+                jaz();
+            }
+        }
+
+        private unsafe void jaz()
+        {
+            ClsGlobal *cPtr = m_impl;
+            m_impl = null;
+            if (cPtr != null)
+            {
+                Module1.CkObject_release((RefCountedObject *)cPtr);
+            }
+        }
+
+        /**
         * Dispose Method
         */
         [HandleProcessCorruptedStateExceptions]

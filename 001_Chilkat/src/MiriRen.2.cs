@@ -331,6 +331,24 @@ namespace Chilkat {
         /// exception raised inside the native release be caught here instead of tearing down the
         /// process.
         /// </summary>
+        /// <summary>
+        /// Both release paths give back the reference this wrapper took, once: m_impl is cleared
+        /// first, so a second Dispose finds nothing to release.
+        /// </summary>
+        unsafe void DisposeChilkatRef()
+        {
+            lock (this) {
+                DisposeChilkatPtr();
+            }
+        }
+        unsafe void DisposeChilkatPtr()
+        {
+            ClsRest * impl = m_impl;
+            m_impl = null;
+            if (impl != null) {
+                Module1.CkObject_release((RefCountedObject *)impl);
+            }
+        }
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {
@@ -441,6 +459,24 @@ namespace Chilkat {
                 return retVal;
             }
         }
+        /// <summary>
+        /// Both release paths give back the reference this wrapper took, once: m_impl is cleared
+        /// first, so a second Dispose finds nothing to release.
+        /// </summary>
+        unsafe void DisposeChilkatRef()
+        {
+            lock (this) {
+                DisposeChilkatPtr();
+            }
+        }
+        unsafe void DisposeChilkatPtr()
+        {
+            ClsUrl * impl = m_impl;
+            m_impl = null;
+            if (impl != null) {
+                Module1.CkObject_release((RefCountedObject *)impl);
+            }
+        }
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {
@@ -463,6 +499,134 @@ namespace Chilkat {
     public partial class Rsa : IDisposable {
         object m_lockImpl;
         unsafe ClsRsa * m_impl;
+
+        /// <summary>
+        /// Same reference-taking rule as the Url pointer constructor.
+        /// </summary>
+        unsafe public Rsa(void * impl)
+        {
+            m_impl = (ClsRsa *)(impl);
+            m_lockImpl = new object();
+            if (this.m_impl != null)
+                Module1.auf((RefCountedObject*)this.m_impl);
+            Module1.ta = 864;
+            System.GC.KeepAlive(this);
+        }
+
+        unsafe public Rsa()
+        {
+            this.m_lockImpl = new object();
+            this.m_impl = Module1.Rsa_new();
+            if (this.m_impl != null)
+                Module1.auf((RefCountedObject*)this.m_impl);
+            Module1.ta = 864;
+            System.GC.KeepAlive(this);
+        }
+        /// <summary>
+        /// String properties and arguments cross to the native object as XString handles, made and
+        /// freed around each call.
+        /// </summary>
+        unsafe public string Charset {
+            get {
+                if (m_impl == null) {
+                    return null;
+                }
+                XString * x = Module1.aso();
+                Module1.Rsa_getCharset(m_impl,x);
+                string retVal = CkMarshal.XToString(x);
+                Module1.XString_delete(x);
+                System.GC.KeepAlive(this);
+                return retVal;
+            }
+            set {
+                if (m_impl != null) {
+                    XString * x = Module1.aso();
+                    CkMarshal.StringToX(value,x);
+                    Module1.Rsa_putCharset(m_impl,x);
+                    Module1.XString_delete(x);
+                    System.GC.KeepAlive(this);
+                }
+            }
+        }
+        unsafe public string EncodingMode {
+            get {
+                if (m_impl == null) {
+                    return null;
+                }
+                XString * x = Module1.aso();
+                Module1.Rsa_getEncodingMode(m_impl,x);
+                string retVal = CkMarshal.XToString(x);
+                Module1.XString_delete(x);
+                System.GC.KeepAlive(this);
+                return retVal;
+            }
+            set {
+                if (m_impl != null) {
+                    XString * x = Module1.aso();
+                    CkMarshal.StringToX(value,x);
+                    Module1.Rsa_putEncodingMode(m_impl,x);
+                    Module1.XString_delete(x);
+                    System.GC.KeepAlive(this);
+                }
+            }
+        }
+        unsafe public string Version {
+            get {
+                if (m_impl == null) {
+                    return null;
+                }
+                XString * x = Module1.aso();
+                Module1.CkObject_getVersion((ClsBase *)m_impl,x);
+                string retVal = CkMarshal.XToString(x);
+                Module1.XString_delete(x);
+                System.GC.KeepAlive(this);
+                return retVal;
+            }
+        }
+        unsafe public bool UnlockComponent(string unlockCode)
+        {
+            if (m_impl == null) {
+                return false;
+            }
+            XString * x = Module1.aso();
+            CkMarshal.StringToX(unlockCode,x);
+            bool retVal = Module1.Rsa_unlockComponent(m_impl,x);
+            Module1.XString_delete(x);
+            System.GC.KeepAlive(this);
+            return retVal;
+        }
+        unsafe public bool ImportPrivateKey(string xmlKey)
+        {
+            if (m_impl == null) {
+                return false;
+            }
+            XString * x = Module1.aso();
+            CkMarshal.StringToX(xmlKey,x);
+            bool retVal = Module1.Rsa_importPrivateKey(m_impl,x);
+            Module1.XString_delete(x);
+            System.GC.KeepAlive(this);
+            return retVal;
+        }
+        /// <summary>
+        /// Returns the encoded signature, or null when signing fails.
+        /// </summary>
+        unsafe public string SignStringENC(string strToBeHashed, string hashAlg)
+        {
+            if (m_impl == null) {
+                return null;
+            }
+            XString * x1 = Module1.aso();
+            XString * x2 = Module1.aso();
+            XString * xOut = Module1.aso();
+            CkMarshal.StringToX(strToBeHashed,x1);
+            CkMarshal.StringToX(hashAlg,x2);
+            string retVal = Module1.Rsa_signStringENC(m_impl,x1,x2,xOut) ? CkMarshal.XToString(xOut) : null;
+            Module1.XString_delete(x1);
+            Module1.XString_delete(x2);
+            Module1.XString_delete(xOut);
+            System.GC.KeepAlive(this);
+            return retVal;
+        }
         unsafe public void * getImpl()
         {
             return m_impl;
@@ -567,6 +731,24 @@ namespace Chilkat {
                     Module1.gbi(m_impl,value);
                     System.GC.KeepAlive(this);
                 }
+            }
+        }
+        /// <summary>
+        /// Both release paths give back the reference this wrapper took, once: m_impl is cleared
+        /// first, so a second Dispose finds nothing to release.
+        /// </summary>
+        unsafe void DisposeChilkatRef()
+        {
+            lock (this) {
+                DisposeChilkatPtr();
+            }
+        }
+        unsafe void DisposeChilkatPtr()
+        {
+            ClsRsa * impl = m_impl;
+            m_impl = null;
+            if (impl != null) {
+                Module1.CkObject_release((RefCountedObject *)impl);
             }
         }
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
@@ -793,6 +975,24 @@ namespace Chilkat {
         /// Same split as in Rest: the disposing path releases the counted reference, the finalizer
         /// path only frees the raw pointer.
         /// </summary>
+        /// <summary>
+        /// Both release paths give back the reference this wrapper took, once: m_impl is cleared
+        /// first, so a second Dispose finds nothing to release.
+        /// </summary>
+        unsafe void DisposeChilkatRef()
+        {
+            lock (this) {
+                DisposeChilkatPtr();
+            }
+        }
+        unsafe void DisposeChilkatPtr()
+        {
+            ClsSCard * impl = m_impl;
+            m_impl = null;
+            if (impl != null) {
+                Module1.CkObject_release((RefCountedObject *)impl);
+            }
+        }
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {

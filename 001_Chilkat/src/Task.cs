@@ -385,6 +385,47 @@ namespace Chilkat {
     }
 
     /// <summary>
+    /// Starts the task's work on a background thread; false when it was already started.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public unsafe bool	Run() {
+                ClsTask* stack_this_impl = m_impl;
+                if (stack_this_impl == null) { return false; }
+	bool retObj = Module1.Task_run(stack_this_impl);
+    System.GC.KeepAlive((object)this);
+
+    return retObj;
+    }
+
+    /// <summary>
+    /// Asks a running task to stop; false when it is not running.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    public unsafe bool	Cancel() {
+                ClsTask* stack_this_impl = m_impl;
+                if (stack_this_impl == null) { return false; }
+	bool retObj = Module1.Task_cancel(stack_this_impl);
+    System.GC.KeepAlive((object)this);
+
+    return retObj;
+    }
+
+    // Both paths give back the constructor's reference once; m_impl is cleared first.
+    private unsafe void ReleaseManaged() {
+      lock (m_lockImpl) {
+        ReleaseUnmanaged();
+      }
+    }
+
+    private unsafe void ReleaseUnmanaged() {
+      ClsTask* stack_this_impl = m_impl;
+      m_impl = null;
+      if (stack_this_impl != null) {
+        Module1.CkObject_release((RefCountedObject*)stack_this_impl);
+      }
+    }
+
+    /// <summary>
     /// Lets corrupted-state exceptions from the native release reach this method on .NET Framework.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
