@@ -10,8 +10,11 @@ namespace Examples
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "password": return Password(args);
+                case "qr": return Qr(args);
                 default:
                     Console.Error.WriteLine("usage: Examples.exe password <key> <text>");
+                    Console.Error.WriteLine("       Examples.exe qr base64 <text> | text <text> <file> | url <url> <file>"
+                        + " | mail <address> <subject> <message> <file> | geo <longitude> <latitude> <file> | tel <number> <file>");
                     return 2;
             }
         }
@@ -35,6 +38,25 @@ namespace Examples
             Console.WriteLine("Connexion.GetVersion(\"Connexion\"): " + connexion.GetVersion("Connexion"));
             Console.WriteLine("Connexion.GetMotPasse(text): " + Try(() => connexion.GetMotPasse(text)));
             Console.WriteLine("Connexion.TestKey(): " + connexion.TestKey());
+            return 0;
+        }
+
+        /// <summary>003_QRGenerator: one of WrapperQrGenerator's methods, chosen by the payload kind.</summary>
+        static int Qr(string[] args)
+        {
+            var qr = new QRGenerator.WrapperQrGenerator();
+            string kind = args.Length > 1 ? args[1] : "";
+            int n = args.Length - 2;
+            string result =
+                kind == "base64" && n == 1 ? qr.GenerateQRCode(args[2]) :
+                kind == "text" && n == 2 ? qr.GenerateQRCodeAsFile(args[2], args[3]) :
+                kind == "url" && n == 2 ? qr.GenerateQrCodeWithUrl(args[2], args[3]) :
+                kind == "mail" && n == 4 ? qr.GenerateQRcodeWithMail(args[2], args[3], args[4], args[5]) :
+                kind == "geo" && n == 3 ? qr.GenerateQRcodeToGoogleMap(args[2], args[3], args[4]) :
+                kind == "tel" && n == 2 ? qr.GenerateQRcodeToTel(args[2], args[3]) : null;
+            if (result == null)
+                return Main(new string[0]);
+            Console.WriteLine(result);
             return 0;
         }
 

@@ -47,7 +47,7 @@ namespace QRGenerator
             // PngByteQRCode writes the PNG bytes itself, without System.Drawing. With quiet zones,
             // a version 1 symbol is 21 modules plus 4 on each side, so 29 × 20 = 580 px square at
             // the default scale.
-            string base64String = Convert.ToBase64String(qrCode.GetGraphic(this.PixelsPerModule, addQuietZones: true));
+            string base64String = Convert.ToBase64String(qrCode.GetGraphic(this.PixelsPerModule, drawQuietZones: true));
             return base64String;
         }
 
