@@ -5,16 +5,19 @@ namespace Examples
     /// <summary>Each part's short example; the first argument picks the part.</summary>
     public static class Program
     {
+        [STAThread]
         public static int Main(string[] args)
         {
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "password": return Password(args);
                 case "qr": return Qr(args);
+                case "geotag": return Geotag(args);
                 default:
                     Console.Error.WriteLine("usage: Examples.exe password <key> <text>");
                     Console.Error.WriteLine("       Examples.exe qr base64 <text> | text <text> <file> | url <url> <file>"
                         + " | mail <address> <subject> <message> <file> | geo <longitude> <latitude> <file> | tel <number> <file>");
+                    Console.Error.WriteLine("       Examples.exe geotag [open]");
                     return 2;
             }
         }
@@ -57,6 +60,32 @@ namespace Examples
             if (result == null)
                 return Main(new string[0]);
             Console.WriteLine(result);
+            return 0;
+        }
+
+        /// <summary>002_GeotaggingPlugin in the host's place: the plug-in's menu entry in the main view runs
+        /// it; "open" uses that entry once the window shows.</summary>
+        static int Geotag(string[] args)
+        {
+            GDPlugin.IPlugin plugin = new GeotaggingPlugin.Geotagging();
+            plugin.RunOnStart();
+            gdGCS.MainView view = gdGCS.MainView.GetInstance();
+            var menu = new System.Windows.Forms.MenuStrip();
+            System.Windows.Forms.ToolStripItemCollection items = menu.Items;
+            System.Windows.Forms.ToolStripMenuItem entry = null;
+            foreach (string part in plugin.MenuPath.Split('/'))
+            {
+                entry = new System.Windows.Forms.ToolStripMenuItem(part);
+                items.Add(entry);
+                items = entry.DropDownItems;
+            }
+            entry.Click += (sender, e) => plugin.Run();
+            view.MainMenuStrip = menu;
+            view.Controls.Add(menu);
+            view.FormClosed += (sender, e) => plugin.RunOnClose();
+            if (args.Length > 1 && args[1] == "open")
+                view.Shown += (sender, e) => entry.PerformClick();
+            System.Windows.Forms.Application.Run(view);
             return 0;
         }
 

@@ -1,7 +1,6 @@
 using DarkUI.Docking;
 using GDPlugin;
 using gdGCS;
-using gdGCS.hardware;
 
 namespace GeotaggingPlugin
 {
