@@ -13,11 +13,13 @@ namespace Examples
                 case "password": return Password(args);
                 case "qr": return Qr(args);
                 case "geotag": return Geotag(args);
+                case "oauth2": return OAuth2(args);
                 default:
                     Console.Error.WriteLine("usage: Examples.exe password <key> <text>");
                     Console.Error.WriteLine("       Examples.exe qr base64 <text> | text <text> <file> | url <url> <file>"
                         + " | mail <address> <subject> <message> <file> | geo <longitude> <latitude> <file> | tel <number> <file>");
                     Console.Error.WriteLine("       Examples.exe geotag [open]");
+                    Console.Error.WriteLine("       Examples.exe oauth2 <server url> <client id> <listen port> <client certificate .pfx>");
                     return 2;
             }
         }
@@ -87,6 +89,47 @@ namespace Examples
                 view.Shown += (sender, e) => entry.PerformClick();
             System.Windows.Forms.Application.Run(view);
             return 0;
+        }
+
+        /// <summary>004_PelbenorOAuth2's four logins against the server at the given URL (its
+        /// authorize and token endpoints), the browser login listening on the given port, the service
+        /// login signing its assertion with the certificate (a PKCS#12 file with no password).</summary>
+        static int OAuth2(string[] args)
+        {
+            if (args.Length < 5)
+                return Main(new string[0]);
+            string server = args[1].TrimEnd('/') + "/", clientId = args[2];
+            var helper = new Pelbenor.OAuth2.OAuth2Helper();
+
+            var certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(args[4], "");
+            Print("ServerLogin", helper.ServerLogin(new Pelbenor.OAuth2.ServerAuthParams
+            {
+                TokenEndPoint = server + "token", ClientID = clientId, Scope = "api", Certificate = certificate
+            }).Result);
+
+            var browserLogin = new Pelbenor.OAuth2.PKCEAuthParams
+            {
+                AuthorizationEndPoint = server + "authorize", TokenEndPoint = server + "token", ClientID = clientId,
+                Scope = "openid", ListenPort = int.Parse(args[3]), EnableCodeChallenge = true
+            };
+            Pelbenor.OAuth2.AuthResponse user = helper.UserLogin(browserLogin);
+            Print("UserLogin", user);
+            // The awaited login goes on in the wait dialog's message loop, as in a form's event handler.
+            Pelbenor.OAuth2.AuthResponse userAsync = null;
+            var messageLoop = new System.Windows.Forms.ApplicationContext();
+            helper.UserLoginAsync(browserLogin).ContinueWith(login => { userAsync = login.Result; messageLoop.ExitThread(); },
+                System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+            System.Windows.Forms.Application.Run(messageLoop);
+            Print("UserLoginAsync", userAsync);
+            Print("RefreshUserToken", helper.RefreshUserToken(clientId, null, user.RefreshToken, server + "token"));
+            return 0;
+        }
+
+        static void Print(string call, Pelbenor.OAuth2.AuthResponse response)
+        {
+            Console.WriteLine(call + ": " + (response.IsSuccess
+                ? "access token " + response.AccessToken + (response.RefreshToken != null ? ", refresh token " + response.RefreshToken : "")
+                : "error: " + response.ErrorMessage));
         }
 
         static string Try(Func<string> call)

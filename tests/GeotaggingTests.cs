@@ -9,6 +9,11 @@ namespace Security.Tests
         [Fact]
         public void Run_MakesAGeotaggingUIThe_MainViewsActiveDocument_UnderItsKey()
         {
+            UiThread.Run(RunInMainView);
+        }
+
+        static bool RunInMainView()
+        {
             GDPlugin.IPlugin plugin = new Geotagging();
             plugin.RunOnStart();
             Assert.Null(plugin.pluginUI);
@@ -19,6 +24,7 @@ namespace Security.Tests
             Assert.Same(document, view.Documents["PluginGeotaggingTool"]);
             Assert.Equal(plugin.Name, document.DockText);
             Assert.False(plugin.isLicenseValidated);
+            return true;
         }
     }
 }

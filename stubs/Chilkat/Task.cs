@@ -57,6 +57,8 @@ internal static unsafe partial class Module1
 {
     internal static ClsTask* asp() { return (ClsTask*)NewObject(new CoreTask(null)); }
     internal static bool Task_run(ClsTask* p) { return Obj<CoreTask>(p).Run(); }
+    /// <summary>Sets what runs on the task's thread once its work has ended.</summary>
+    internal static void Task_whenDone(ClsTask* p, Action done) { Obj<CoreTask>(p).WhenDone = done; }
     internal static bool Task_cancel(ClsTask* p) { return Obj<CoreTask>(p).Cancel(); }
     internal static bool hnl(ClsTask* p) { int s = Obj<CoreTask>(p).Status; return s == CoreTask.Canceled || s == CoreTask.Completed; }
     internal static bool hnk(ClsTask* p) { return Obj<CoreTask>(p).Status == CoreTask.Empty; }
