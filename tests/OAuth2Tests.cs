@@ -129,6 +129,14 @@ namespace Security.Tests
             PKCEAuthParams login = BrowserLogin();
             login.AuthorizationEndPoint = m_server.BaseUrl + "login-page-the-user-never-completes";
             Assert.Equal("Avbrutt av bruker", UiThread.Run(() => UserLoginCancelledByButton(login)).ErrorMessage);
+            // the cancelled flow stopped listening: its port is free again (Mono may take a moment to close it)
+            var listener = new TcpListener(IPAddress.Loopback, login.ListenPort);
+            for (int tries = 1; ; tries++)
+            {
+                try { listener.Start(); break; }
+                catch (SocketException) when (tries < 20) { Thread.Sleep(100); }
+            }
+            listener.Stop();
         }
 
         AuthResponse UserLoginCancelledByButton(PKCEAuthParams login)

@@ -75,6 +75,11 @@ internal static unsafe partial class Module1
         return Obj<CoreObject>(p);
     }
 
+    internal static string Base64Url(byte[] bytes)
+    {
+        return Convert.ToBase64String(bytes).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+    }
+
     internal static string Str(XString* x)
     {
         return x == null ? null : Obj<CoreString>(x).Text.ToString();

@@ -21,16 +21,11 @@ internal class CoreOAuth2 : CoreObject, IDisposable
 
     internal string Prop(string name) { return Get<string>(name) ?? ""; }
 
-    internal static string Base64Url(byte[] bytes)
-    {
-        return Convert.ToBase64String(bytes).TrimEnd('=').Replace('+', '-').Replace('/', '_');
-    }
-
     static string RandomString(int bytes)
     {
         byte[] b = new byte[bytes];
         using (var rng = RandomNumberGenerator.Create()) rng.GetBytes(b);
-        return Base64Url(b);
+        return Module1.Base64Url(b);
     }
 
     internal string RedirectUri { get { return "http://localhost:" + Get<int>("ListenPort") + "/"; } }
@@ -58,7 +53,7 @@ internal class CoreOAuth2 : CoreObject, IDisposable
         {
             m_verifier = RandomString(32);
             using (var sha = SHA256.Create())
-                query.Add(new KeyValuePair<string, string>("code_challenge", Base64Url(sha.ComputeHash(Encoding.ASCII.GetBytes(m_verifier)))));
+                query.Add(new KeyValuePair<string, string>("code_challenge", Module1.Base64Url(sha.ComputeHash(Encoding.ASCII.GetBytes(m_verifier)))));
             query.Add(new KeyValuePair<string, string>("code_challenge_method", "S256"));
         }
 

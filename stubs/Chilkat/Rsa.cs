@@ -89,7 +89,7 @@ internal static unsafe partial class Module1
         if (enc == "hex")
             SetStr(outStr, BitConverter.ToString(sig).Replace("-", ""));
         else if (enc == "base64url")
-            SetStr(outStr, Convert.ToBase64String(sig).TrimEnd('=').Replace('+', '-').Replace('/', '_'));
+            SetStr(outStr, Base64Url(sig));
         else
             SetStr(outStr, Convert.ToBase64String(sig));
         return o.Result(true);
