@@ -128,18 +128,18 @@ internal static unsafe partial class Module1
     internal static void CkObject_getVersion(ClsBase* p, XString* x) { SetStr(x, CoreVersion); }
     internal static int atq(ClsBase* p) { return Obj(p).Get<int>("HeartbeatMs"); }
     internal static void atp(ClsBase* p, int v) { Obj(p).Set("HeartbeatMs", v); }
-    internal static int dfu(ClsBase* p) { return Obj(p).Get<int>("UnlockStatus"); }
+    /// <summary>UnlockStatus: 0, as nothing is ever unlocked here.</summary>
+    internal static int dfu(ClsBase* p) { return 0; }
 
     /// <summary>The licence check: no unlock code is ever accepted here.</summary>
-    internal static bool Unlock(CoreObject o, string code)
+    internal static bool Unlock(CoreObject o)
     {
-        o.Set("UnlockStatus", 0);
         return o.Result(false, "The unlock code was not accepted.");
     }
 
     // ClsGlobal
     internal static ClsGlobal* dgl() { return (ClsGlobal*)NewObject(new CoreObject()); }
-    internal static bool Global_unlockBundle(ClsGlobal* p, XString* code) { return Unlock(Obj(p), Str(code)); }
+    internal static bool Global_unlockBundle(ClsGlobal* p, XString* code) { return Unlock(Obj(p)); }
     internal static int dgk(ClsGlobal* p) { return Obj(p).Get<int>("AnsiCodePage"); }
     internal static void dgj(ClsGlobal* p, int v) { Obj(p).Set("AnsiCodePage", v); }
     internal static bool dgi(ClsGlobal* p) { return Obj(p).Get<bool>("AutoQBDecode"); }

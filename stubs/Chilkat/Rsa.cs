@@ -24,7 +24,7 @@ internal static unsafe partial class Module1
         return (ClsRsa*)NewObject(o);
     }
 
-    internal static bool Rsa_unlockComponent(ClsRsa* p, XString* code) { return Unlock(Obj(p), Str(code)); }
+    internal static bool Rsa_unlockComponent(ClsRsa* p, XString* code) { return Unlock(Obj(p)); }
     internal static void Rsa_getEncodingMode(ClsRsa* p, XString* x) { SetStr(x, Obj(p).Get<string>("EncodingMode")); }
     internal static void Rsa_putEncodingMode(ClsRsa* p, XString* x) { Obj(p).Set("EncodingMode", Str(x)); }
     internal static void Rsa_getCharset(ClsRsa* p, XString* x) { SetStr(x, Obj(p).Get<string>("Charset")); }
