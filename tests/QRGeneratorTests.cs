@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using QRCoder;
 using QRGenerator;
 using Xunit;
 
@@ -41,6 +42,14 @@ namespace Security.Tests
                     Assert.Equal(image.Width, image.Height);
                     Assert.Equal(0, image.Width % 5);
                     Assert.InRange(image.Width / 5, 29, 177 + 8);
+                    if (kind == "geo") // a geo: URI is latitude first
+                        using (var expected = new QRCode(new QRCodeGenerator().CreateQrCode("geo:59.91,10.75", QRCodeGenerator.ECCLevel.Q)).GetGraphic(5))
+                        {
+                            Assert.Equal(expected.Size, image.Size);
+                            for (int x = 0; x < expected.Width; x++)
+                                for (int y = 0; y < expected.Height; y++)
+                                    Assert.Equal(expected.GetPixel(x, y).ToArgb(), ((Bitmap)image).GetPixel(x, y).ToArgb());
+                        }
                 }
             }
             finally { File.Delete(file); }

@@ -165,9 +165,8 @@ namespace QRGenerator
             {
                 string savegeneratedFile;
                 QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                // The GEO encoding produces a geo: URI from the two coordinate strings in the
-                // order given here.
-                QRCoder.PayloadGenerator.Geolocation mapparts = new QRCoder.PayloadGenerator.Geolocation(longitude, latitude, QRCoder.PayloadGenerator.Geolocation.GeolocationEncoding.GEO);
+                // The GEO encoding produces a geo:<latitude>,<longitude> URI, so the latitude goes first.
+                QRCoder.PayloadGenerator.Geolocation mapparts = new QRCoder.PayloadGenerator.Geolocation(latitude, longitude, QRCoder.PayloadGenerator.Geolocation.GeolocationEncoding.GEO);
                 string payloadUrlWithName = mapparts.ToString();
                 QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrlWithName, QRCodeGenerator.ECCLevel.Q);
                 QRCode qrCode = new QRCode(qrCodeData);
