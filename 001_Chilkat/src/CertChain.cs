@@ -7,8 +7,8 @@ using System.Security;
 using System.Security.Permissions;
 
 /// <summary>
-/// Wraps a reference-counted native certificate chain. Each wrapper adds its own reference in the
-/// constructor, and Dispose calls CkCertChain_Dispose on it.
+/// Wraps a reference-counted native certificate chain. A wrapper adds its own reference to a chain
+/// it is handed, keeps Create's one for a chain it makes, and Dispose calls CkCertChain_Dispose on it.
 /// </summary>
 public class CertChain : IDisposable
 	{
@@ -52,12 +52,9 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 	    public unsafe CertChain()
 		{
 		m_lockImpl = new System.Object();
+		// Create hands over the chain's one reference, which Dispose gives back; no extra
+		// reference is taken here.
 		m_impl = CkCertChain_Create();
-		// This runs after Create as well, so a new chain holds two references. Dispose calls
-		// CkCertChain_Dispose only once.
-		if (m_impl != null) {
-			CkRefCountedObject_incRefCount(m_impl);
-			}
 chilkat.ChilkatEnvironment.LastObject = 864;
 		GC.KeepAlive(this);
 		}

@@ -315,15 +315,18 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 			return null;
 			}
 
-		// A fresh native DtObj is created for every call and handed to the returned wrapper. The
-		// bool result of the fill call is ignored, so the object is returned even if filling it
-		// failed.
+		// A fresh native DtObj is created for every call and handed to the returned wrapper. If
+		// filling it fails, the wrapper is disposed and null is returned.
 		void* retObj = CkDtObj_Create();
-		CkDateTime_GetDtObj(m_impl,bLocal,retObj);
+		bool filled = CkDateTime_GetDtObj(m_impl,bLocal,retObj);
 
 		DtObj retVal = null;
 		if (retObj != null) {
 			retVal = new DtObj(retObj);
+			if (!filled) {
+				retVal.Dispose();
+				retVal = null;
+				}
 			}
 		GC.KeepAlive(this);
 		return retVal;
@@ -331,13 +334,14 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 
 
 	    /// <summary>
-	    /// Returns true whenever both handles are present, whatever the native call reports.
+	    /// Returns false when either handle is missing, else what the native call reports.
 	    /// </summary>
 	    [return: MarshalAs(UnmanagedType.U1)]
 	    public unsafe bool SetFromDtObj(DtObj dtObj)
 		{
-		// Unlike the other methods, this one does not check m_impl for null before passing it to
-		// native code.
+		if (m_impl == null) {
+			return false;
+			}
 		if (dtObj == null) {
 			return false;
 			}
@@ -349,10 +353,10 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 			}
 
 
-		CkDateTime_SetFromDtObj(m_impl,inObj);
+		bool retVal = CkDateTime_SetFromDtObj(m_impl,inObj);
 
 		GC.KeepAlive(this);
-		return true;
+		return retVal;
 		}
 
 

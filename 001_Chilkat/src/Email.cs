@@ -57,15 +57,17 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				// Copies to a local so a concurrent swap in LoadTaskResult cannot change the
-				// pointer between the check and the call.
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_Decrypted(tmp_impl);
-				// Keeps this wrapper from being finalized while the native call is still using
-				// tmp_impl.
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					// Holds m_lockImpl, so LoadTaskResult cannot swap and release the pointer between
+					// the check and the call.
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_Decrypted(tmp_impl);
+					// Keeps this wrapper from being finalized while the native call is still using
+					// tmp_impl.
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -77,18 +79,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_base_get_LastMethodSuccess((ClsBase *)tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_base_get_LastMethodSuccess((ClsBase *)tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_base_put_LastMethodSuccess((ClsBase *)tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_base_put_LastMethodSuccess((ClsBase *)tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -102,12 +108,14 @@ namespace Chilkat {
 		public unsafe int NumAlternatives
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				// A zero count here can mean either an empty email or no native object.
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumAlternatives(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					// A zero count here can mean either an empty email or no native object.
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumAlternatives(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -118,11 +126,13 @@ namespace Chilkat {
 		public unsafe int NumAttachedMessages
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumAttachedMessages(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumAttachedMessages(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -133,11 +143,13 @@ namespace Chilkat {
 		public unsafe int NumAttachments
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumAttachments(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumAttachments(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -148,11 +160,13 @@ namespace Chilkat {
 		public unsafe int NumBcc
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumBcc(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumBcc(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -163,11 +177,13 @@ namespace Chilkat {
 		public unsafe int NumCC
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumCC(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumCC(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -178,13 +194,15 @@ namespace Chilkat {
 		public unsafe int NumDaysOld
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				// Zero is also returned when there is no native object, so it cannot be told apart
-				// from a message dated today.
-				int retVal = ChilkatNative.Ck_email_get_NumDaysOld(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					// Zero is also returned when there is no native object, so it cannot be told apart
+					// from a message dated today.
+					int retVal = ChilkatNative.Ck_email_get_NumDaysOld(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -195,11 +213,13 @@ namespace Chilkat {
 		public unsafe int NumDigests
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumDigests(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumDigests(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -210,11 +230,13 @@ namespace Chilkat {
 		public unsafe int NumHeaderFields
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumHeaderFields(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumHeaderFields(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -225,11 +247,13 @@ namespace Chilkat {
 		public unsafe int NumRelatedItems
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumRelatedItems(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumRelatedItems(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -240,11 +264,13 @@ namespace Chilkat {
 		public unsafe int NumReplacePatterns
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumReplacePatterns(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumReplacePatterns(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -255,11 +281,13 @@ namespace Chilkat {
 		public unsafe int NumReports
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumReports(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumReports(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -270,11 +298,13 @@ namespace Chilkat {
 		public unsafe int NumTo
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_NumTo(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_NumTo(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -286,18 +316,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_OaepPadding(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_OaepPadding(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_OaepPadding(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_OaepPadding(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -310,18 +344,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_OverwriteExisting(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_OverwriteExisting(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_OverwriteExisting(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_OverwriteExisting(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -333,19 +371,23 @@ namespace Chilkat {
 		public unsafe int Pkcs7KeyLength
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				// A zero here can also mean there is no native object rather than a zero-bit key
-				// length.
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_Pkcs7KeyLength(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					// A zero here can also mean there is no native object rather than a zero-bit key
+					// length.
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_Pkcs7KeyLength(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_Pkcs7KeyLength(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_Pkcs7KeyLength(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -358,18 +400,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_PrependHeaders(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_PrependHeaders(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_PrependHeaders(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_PrependHeaders(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -382,11 +428,13 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_ReceivedEncrypted(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_ReceivedEncrypted(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -398,11 +446,13 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_ReceivedSigned(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_ReceivedSigned(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -415,18 +465,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_ReturnReceipt(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_ReturnReceipt(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_ReturnReceipt(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_ReturnReceipt(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -440,18 +494,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_SendEncrypted(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_SendEncrypted(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_SendEncrypted(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_SendEncrypted(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -465,18 +523,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_SendSigned(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_SendSigned(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_SendSigned(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_SendSigned(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -490,11 +552,13 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_SignaturesValid(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_SignaturesValid(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -505,11 +569,13 @@ namespace Chilkat {
 		public unsafe int Size
 		{
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_email_get_Size(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_email_get_Size(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -521,18 +587,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_email_get_UnpackUseRelPaths(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_email_get_UnpackUseRelPaths(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmail *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_email_put_UnpackUseRelPaths(tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmail *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_email_put_UnpackUseRelPaths(tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -556,15 +626,17 @@ namespace Chilkat {
 			ClsEmail *tmpObj = (ClsEmail*)ChilkatNative.Ck_task_GetObjectAndDispose(tmpTask, 8);
 			// On failure the current native object is kept unchanged.
 			if (tmpObj == null) { GC.KeepAlive(this); return false; }
-			tmpImplDest = m_impl;
-			// Drops this wrapper's reference to the old object before taking the new one, so a
-			// reference is neither leaked nor counted twice.
-			if (tmpImplDest != null) { ChilkatNative.ChilkatDispose_refCountedObjectRelease((RefCountedObject *)tmpImplDest); }
-			// The wrapper keeps its own reference to the result.
-			ChilkatNative.ChilkatDispose_refCountedObjectAddRef((RefCountedObject *)tmpObj);
-			// No lock is taken here, even though m_lockImpl exists; concurrent readers may see the
-			// old or the new pointer.
-			m_impl = tmpObj;
+			// Swapped under m_lockImpl, which every property also holds while it uses the pointer,
+			// so the old object is never released under a reader.
+			lock (m_lockImpl) {
+				tmpImplDest = m_impl;
+				// Drops this wrapper's reference to the old object before taking the new one, so a
+				// reference is neither leaked nor counted twice.
+				if (tmpImplDest != null) { ChilkatNative.ChilkatDispose_refCountedObjectRelease((RefCountedObject *)tmpImplDest); }
+				// The wrapper keeps its own reference to the result.
+				ChilkatNative.ChilkatDispose_refCountedObjectAddRef((RefCountedObject *)tmpObj);
+				m_impl = tmpObj;
+			}
 			return true;
 		}
 		

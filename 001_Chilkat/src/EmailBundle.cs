@@ -55,18 +55,22 @@ namespace Chilkat {
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
 			get {
-				ClsEmailBundle *tmp_impl = m_impl;
-				if (tmp_impl == null) { return false; }
-				bool retVal = ChilkatNative.Ck_base_get_LastMethodSuccess((ClsBase *)tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					ClsEmailBundle *tmp_impl = m_impl;
+					if (tmp_impl == null) { return false; }
+					bool retVal = ChilkatNative.Ck_base_get_LastMethodSuccess((ClsBase *)tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set {
-				ClsEmailBundle *tmp_impl = m_impl;
-				if (tmp_impl != null) {
-					ChilkatNative.Ck_base_put_LastMethodSuccess((ClsBase *)tmp_impl,value);
-					GC.KeepAlive(this);
+				lock (m_lockImpl) {
+					ClsEmailBundle *tmp_impl = m_impl;
+					if (tmp_impl != null) {
+						ChilkatNative.Ck_base_put_LastMethodSuccess((ClsBase *)tmp_impl,value);
+						GC.KeepAlive(this);
+					}
 				}
 			}
 		}
@@ -78,13 +82,15 @@ namespace Chilkat {
 		public unsafe int MessageCount
 		{
 			get {
-				// Reads the field once so a concurrent pointer swap cannot split the check from
-				// the call.
-				ClsEmailBundle *tmp_impl = m_impl;
-				if (tmp_impl == null) { return 0; }
-				int retVal = ChilkatNative.Ck_emailbundle_get_MessageCount(tmp_impl);
-				GC.KeepAlive(this);
-				return retVal;
+				lock (m_lockImpl) {
+					// Holds m_lockImpl, so LoadTaskResult cannot swap and release the bundle between
+					// the check and the call.
+					ClsEmailBundle *tmp_impl = m_impl;
+					if (tmp_impl == null) { return 0; }
+					int retVal = ChilkatNative.Ck_emailbundle_get_MessageCount(tmp_impl);
+					GC.KeepAlive(this);
+					return retVal;
+				}
 			}
 		}
 		
@@ -105,13 +111,15 @@ namespace Chilkat {
 			// bundle unchanged.
 			ClsEmailBundle *tmpObj = (ClsEmailBundle*)ChilkatNative.Ck_task_GetObjectAndDispose(tmpTask, 9);
 			if (tmpObj == null) { GC.KeepAlive(this); return false; }
-			tmpImplDest = m_impl;
-			// The old bundle's reference is released only after a result is known to exist, so a
-			// failed load keeps the current messages.
-			if (tmpImplDest != null) { ChilkatNative.ChilkatDispose_refCountedObjectRelease((RefCountedObject *)tmpImplDest); }
-			ChilkatNative.ChilkatDispose_refCountedObjectAddRef((RefCountedObject *)tmpObj);
-			// Not guarded by m_lockImpl.
-			m_impl = tmpObj;
+			// Guarded by m_lockImpl, which the properties hold while they use the pointer.
+			lock (m_lockImpl) {
+				tmpImplDest = m_impl;
+				// The old bundle's reference is released only after a result is known to exist, so a
+				// failed load keeps the current messages.
+				if (tmpImplDest != null) { ChilkatNative.ChilkatDispose_refCountedObjectRelease((RefCountedObject *)tmpImplDest); }
+				ChilkatNative.ChilkatDispose_refCountedObjectAddRef((RefCountedObject *)tmpObj);
+				m_impl = tmpObj;
+			}
 			return true;
 		}
 		

@@ -21,6 +21,11 @@ public class HttpResponse : IDisposable {
         /// </summary>
         private unsafe ClsHttpResponse* m_impl;
 
+        /// <summary>
+        /// Set by the first explicit Dispose, so the 864 memory-use unit is given back only once.
+        /// </summary>
+        private bool m_memUseReturned;
+
         // This constructor is called from the Array_ functions.
         // To create and return a new object from a Array_ function,
         // a new object of the same type must be instantiate and the impl must be the pointer
@@ -34,7 +39,7 @@ public class HttpResponse : IDisposable {
                                 m_lockImpl = new Object();
                                 if (m_impl != null) Module1.ChilkatObjectInc((ClsBase *)m_impl);
             // The accounting is done even when impl is null, so that it balances the
-            // ChilkatMemUseDec(864) that Dispose(true) always performs.
+            // ChilkatMemUseDec(864) that the first Dispose(true) performs.
             Module1.ChilkatMemUseInc(864);
                                 // Keeps this wrapper reachable until the constructor finishes, so
                                 // the finalizer cannot release m_impl partway through.
@@ -196,7 +201,7 @@ public class HttpResponse : IDisposable {
                 [HandleProcessCorruptedStateExceptions]
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
-                        // Only the explicit Dispose path subtracts the 864. A wrapper freed by the
+                        // Only the first explicit Dispose subtracts the 864. A wrapper freed by the
                         // finalizer never subtracts it.
                         if (disposing) {
                                 unsafe {
@@ -205,7 +210,8 @@ public class HttpResponse : IDisposable {
                                     // later finalizer run, does not release the same reference
                                     // twice.
                                     m_impl = null;
-                                    Module1.ChilkatMemUseDec(864);
+                                    if (!m_memUseReturned) Module1.ChilkatMemUseDec(864);
+                                    m_memUseReturned = true;
                                 }
                         }
                         else {

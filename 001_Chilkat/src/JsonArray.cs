@@ -20,6 +20,11 @@ public class JsonArray : IDisposable {
         /// </summary>
         private unsafe ClsJsonArray* m_impl;
 
+        /// <summary>
+        /// Set by the first explicit Dispose, so the 864 memory-use unit is given back only once.
+        /// </summary>
+        private bool m_memUseReturned;
+
         // This constructor is called from the Array_ functions.
         // To create and return a new object from a Array_ function,
         // a new object of the same type must be instantiate and the impl must be the pointer
@@ -31,7 +36,7 @@ public class JsonArray : IDisposable {
                                 m_impl = (ClsJsonArray *)impl;
                                 m_lockImpl = new Object();
                                 if (m_impl != null) Module1.ChilkatObjectInc((ClsBase *)m_impl);
-            // Added unconditionally, to balance the unconditional subtraction in Dispose(true).
+            // Added unconditionally, to balance the subtraction in the first Dispose(true).
             Module1.ChilkatMemUseInc(864);
                                 GC.KeepAlive(this);
                         }
@@ -166,14 +171,15 @@ public class JsonArray : IDisposable {
                 [HandleProcessCorruptedStateExceptions]
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
-                        // The 864 memory-use unit is given back only on an explicit Dispose.
+                        // The 864 memory-use unit is given back only on the first explicit Dispose.
                         if (disposing) {
                                 unsafe {
                                     if (m_impl != null) Module1.ChilkatObjectDec((ClsBase *)m_impl);
                                     // Cleared so that the finalizer, or a repeated Dispose, does
                                     // not release the reference a second time.
                                     m_impl = null;
-                                    Module1.ChilkatMemUseDec(864);
+                                    if (!m_memUseReturned) Module1.ChilkatMemUseDec(864);
+                                    m_memUseReturned = true;
                                 }
                         }
                         else {

@@ -24,11 +24,10 @@ public partial class MailMan : IDisposable {
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 {
-    // When disposing is true only managed state is released here and the method returns early; the
-    // native object is freed only on the finalizer path where disposing is false.
+    // When disposing is true managed state is released first; the native object is freed on both
+    // paths, since Dispose() suppresses the finalizer.
     if (disposing) {
         ReleaseManaged();
-        return;
     }
     ReleaseNative();
 }
@@ -36,8 +35,8 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 public void Dispose()
 {
     Dispose(true);
-    // Once Dispose has run, the finalizer is skipped, so the finalizer path that calls
-    // ReleaseNative does not run for this instance afterwards.
+    // Once Dispose has run, the finalizer is skipped; Dispose(true) has already called
+    // ReleaseNative.
     GC.SuppressFinalize(this);
     // Keeps this instance reachable until both calls above have finished, so the finalizer cannot
     // run in the middle of an explicit Dispose.
