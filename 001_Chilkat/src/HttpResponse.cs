@@ -76,17 +76,19 @@ public class HttpResponse : IDisposable {
         /// </summary>
                 public unsafe uint ContentLength {
                     get {
-                        // Zero here cannot tell a disposed or empty wrapper apart from a response
-                        // that had no Content-Length header.
-                        if (m_impl == null) { return 0; }
+                        lock (m_lockImpl) {
+                            // Zero here cannot tell a disposed or empty wrapper apart from a response
+                            // that had no Content-Length header.
+                            if (m_impl == null) { return 0; }
                             
-                        uint retVal;
-                        retVal = Module1.HttpResponse_getContentLength( m_impl);
-                        // Called after the native call so the finalizer cannot release m_impl
-                        // while the native side is still using it. Every member that touches
-                        // m_impl follows this pattern.
-                        GC.KeepAlive(this);
-                        return retVal;
+                            uint retVal;
+                            retVal = Module1.HttpResponse_getContentLength( m_impl);
+                            // Called after the native call so the finalizer cannot release m_impl
+                            // while the native side is still using it. Every member that touches
+                            // m_impl follows this pattern.
+                            GC.KeepAlive(this);
+                            return retVal;
+                        }
                     }
                 }
 
@@ -99,19 +101,23 @@ public class HttpResponse : IDisposable {
                 public unsafe bool LastMethodSuccess {
                     [return:MarshalAs(UnmanagedType.U1)]
                     get {
-                        if (m_impl == null) { return false; }
-                        bool retVal;
-                        // Reads through the ClsBase cast, because this flag lives in state that
-                        // all the wrapper types share.
-                        retVal = Module1.ChilkatObject_getLastMethodSuccess((ClsBase *) m_impl);
-                        GC.KeepAlive(this);
-                        return retVal;
+                        lock (m_lockImpl) {
+                            if (m_impl == null) { return false; }
+                            bool retVal;
+                            // Reads through the ClsBase cast, because this flag lives in state that
+                            // all the wrapper types share.
+                            retVal = Module1.ChilkatObject_getLastMethodSuccess((ClsBase *) m_impl);
+                            GC.KeepAlive(this);
+                            return retVal;
+                        }
                     }
                     [param:MarshalAs(UnmanagedType.U1)]
                     set {
-                        if (m_impl == null) { return ; }
-                        Module1.ChilkatObject_setLastMethodSuccess((ClsBase *) m_impl,value);
-                        GC.KeepAlive(this);
+                        lock (m_lockImpl) {
+                            if (m_impl == null) { return ; }
+                            Module1.ChilkatObject_setLastMethodSuccess((ClsBase *) m_impl,value);
+                            GC.KeepAlive(this);
+                        }
                     }
                 }
 
@@ -120,12 +126,14 @@ public class HttpResponse : IDisposable {
         /// </summary>
                 public unsafe int NumCookies {
                     get {
-                        if (m_impl == null) { return 0; }
+                        lock (m_lockImpl) {
+                            if (m_impl == null) { return 0; }
                             
-                        int retVal;
-                        retVal = Module1.HttpResponse_getNumCookies( m_impl);
-                        GC.KeepAlive(this);
-                        return retVal;
+                            int retVal;
+                            retVal = Module1.HttpResponse_getNumCookies( m_impl);
+                            GC.KeepAlive(this);
+                            return retVal;
+                        }
                     }
                 }
 
@@ -134,12 +142,14 @@ public class HttpResponse : IDisposable {
         /// </summary>
                 public unsafe int NumHeaderFields {
                     get {
-                        if (m_impl == null) { return 0; }
+                        lock (m_lockImpl) {
+                            if (m_impl == null) { return 0; }
                             
-                        int retVal;
-                        retVal = Module1.HttpResponse_getNumHeaderFields( m_impl);
-                        GC.KeepAlive(this);
-                        return retVal;
+                            int retVal;
+                            retVal = Module1.HttpResponse_getNumHeaderFields( m_impl);
+                            GC.KeepAlive(this);
+                            return retVal;
+                        }
                     }
                 }
 
@@ -148,12 +158,14 @@ public class HttpResponse : IDisposable {
         /// </summary>
                 public unsafe int StatusCode {
                     get {
-                        if (m_impl == null) { return 0; }
+                        lock (m_lockImpl) {
+                            if (m_impl == null) { return 0; }
                             
-                        int retVal;
-                        retVal = Module1.HttpResponse_getStatusCode( m_impl);
-                        GC.KeepAlive(this);
-                        return retVal;
+                            int retVal;
+                            retVal = Module1.HttpResponse_getStatusCode( m_impl);
+                            GC.KeepAlive(this);
+                            return retVal;
+                        }
                     }
                 }
 
@@ -184,12 +196,15 @@ public class HttpResponse : IDisposable {
 
             // The old native object is released before the new one is adopted. When the task
             // returns the same object already held, the count drops by one and then rises by one,
-            // which assumes the task still holds its own reference.
-            if (m_impl != null) Module1.ChilkatObjectDec((ClsBase *)m_impl);
-            Module1.ChilkatObjectInc((ClsBase *)impl_new);
-            // Memory accounting is not adjusted here, because the wrapper itself still counts as a
-            // single 864 unit.
-            m_impl = impl_new;
+            // which assumes the task still holds its own reference. The swap holds m_lockImpl, as
+            // the properties do while they use m_impl.
+            lock (m_lockImpl) {
+                if (m_impl != null) Module1.ChilkatObjectDec((ClsBase *)m_impl);
+                Module1.ChilkatObjectInc((ClsBase *)impl_new);
+                // Memory accounting is not adjusted here, because the wrapper itself still counts as a
+                // single 864 unit.
+                m_impl = impl_new;
+            }
 
             GC.KeepAlive(this);
             return true;

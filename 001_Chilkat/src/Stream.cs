@@ -229,52 +229,62 @@ namespace Chilkat {
         public bool AbortCurrent {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetAbortCurrent(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetAbortCurrent(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetAbortCurrent(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetAbortCurrent(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
         public bool CanRead {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetCanRead(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetCanRead(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         public bool CanWrite {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetCanWrite(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetCanWrite(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         public bool DataAvailable {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetDataAvailable(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetDataAvailable(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         /// <summary>
@@ -283,29 +293,35 @@ namespace Chilkat {
         /// </summary>
         public int DefaultChunkSize {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetDefaultChunkSize(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetDefaultChunkSize(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetDefaultChunkSize(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetDefaultChunkSize(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
         public bool EndOfStream {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetEndOfStream(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetEndOfStream(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         /// <summary>
@@ -314,29 +330,35 @@ namespace Chilkat {
         /// </summary>
         public int HeartbeatMs {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = Base.GetHeartbeatMs(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = Base.GetHeartbeatMs(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    Base.SetHeartbeatMs(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        Base.SetHeartbeatMs(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
         public bool IsWriteClosed {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetIsWriteClosed(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetIsWriteClosed(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         /// <summary>
@@ -346,18 +368,22 @@ namespace Chilkat {
         public bool LastMethodSuccess {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = Base.GetLastMethodSuccess(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = Base.GetLastMethodSuccess(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
-                if (m_impl != IntPtr.Zero) {
-                    Base.SetLastMethodSuccess(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        Base.SetLastMethodSuccess(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
@@ -366,17 +392,21 @@ namespace Chilkat {
         /// </summary>
         public long Length {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    long retVal = ClsStream.CkGetLength(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                long retVal = ClsStream.CkGetLength(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetLength(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetLength(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
@@ -385,38 +415,46 @@ namespace Chilkat {
         /// </summary>
         public int Length32 {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetLength32(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetLength32(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetLength32(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetLength32(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
         public long NumReceived {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    long retVal = ClsStream.CkGetNumReceived(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                long retVal = ClsStream.CkGetNumReceived(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         public long NumSent {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    long retVal = ClsStream.CkGetNumSent(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                long retVal = ClsStream.CkGetNumSent(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         /// <summary>
@@ -425,45 +463,55 @@ namespace Chilkat {
         /// </summary>
         public int ReadFailReason {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetReadFailReason(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetReadFailReason(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         public int ReadTimeoutMs {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetReadTimeoutMs(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetReadTimeoutMs(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetReadTimeoutMs(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetReadTimeoutMs(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
         public bool SinkFileAppend {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetSinkFileAppend(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetSinkFileAppend(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetSinkFileAppend(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetSinkFileAppend(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
@@ -473,51 +521,63 @@ namespace Chilkat {
         /// </summary>
         public int SourceFilePart {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetSourceFilePart(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetSourceFilePart(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetSourceFilePart(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetSourceFilePart(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
         public int SourceFilePartSize {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetSourceFilePartSize(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetSourceFilePartSize(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetSourceFilePartSize(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetSourceFilePartSize(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
         public bool StringBom {
             [return: MarshalAs(UnmanagedType.U1)]
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return false;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return false;
+                    }
+                    bool retVal = ClsStream.CkGetStringBom(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                bool retVal = ClsStream.CkGetStringBom(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetStringBom(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetStringBom(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
@@ -526,27 +586,33 @@ namespace Chilkat {
         /// </summary>
         public int WriteFailReason {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetWriteFailReason(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetWriteFailReason(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
         }
         public int WriteTimeoutMs {
             get {
-                if (m_impl == IntPtr.Zero) {
-                    return 0;
+                lock (m_lockImpl) {
+                    if (m_impl == IntPtr.Zero) {
+                        return 0;
+                    }
+                    int retVal = ClsStream.CkGetWriteTimeoutMs(m_impl);
+                    GC.KeepAlive(this);
+                    return retVal;
                 }
-                int retVal = ClsStream.CkGetWriteTimeoutMs(m_impl);
-                GC.KeepAlive(this);
-                return retVal;
             }
             set {
-                if (m_impl != IntPtr.Zero) {
-                    ClsStream.CkSetWriteTimeoutMs(m_impl, value);
-                    GC.KeepAlive(this);
+                lock (m_lockImpl) {
+                    if (m_impl != IntPtr.Zero) {
+                        ClsStream.CkSetWriteTimeoutMs(m_impl, value);
+                        GC.KeepAlive(this);
+                    }
                 }
             }
         }
@@ -564,15 +630,18 @@ namespace Chilkat {
             if (retImpl == IntPtr.Zero) { GC.KeepAlive(this); return false; }
             // The old handle is released only after a new one has been obtained, so a failed load
             // never leaves the wrapper empty. The zero check skips the release when the wrapper
-            // never had a native object.
-            if (m_impl != IntPtr.Zero) {
-                ClsStream.CkRelease(m_impl);
+            // never had a native object. The swap holds m_lockImpl, as every property does while
+            // it uses the handle, so the old object is never released under a reader.
+            lock (m_lockImpl) {
+                if (m_impl != IntPtr.Zero) {
+                    ClsStream.CkRelease(m_impl);
+                }
+                // The wrapper adds its own reference to the adopted object, so a later release from
+                // this wrapper is matched by a reference it took itself.
+                ClsStream.CkAddRef(retImpl);
+                // From here on, every property and Dispose act on the object taken from the task.
+                m_impl = retImpl;
             }
-            // The wrapper adds its own reference to the adopted object, so a later release from
-            // this wrapper is matched by a reference it took itself.
-            ClsStream.CkAddRef(retImpl);
-            // From here on, every property and Dispose act on the object taken from the task.
-            m_impl = retImpl;
             return true;
         }
         /// <summary>
