@@ -116,6 +116,9 @@ namespace Pelbenor.OAuth2 {
                 }
                 System.Diagnostics.Process.Start(url);
 
+                // Created before the handler is hooked and the task runs, so a completion event or
+                // Cancel that comes at once is not lost.
+                _tcsLogin = new TaskCompletionSource<bool>();
                 // The handler is hooked before monitoring starts, so a fast browser reply is not
                 // missed.
                 oauth2.OnTaskCompleted += Oauth2_OnTaskCompleted;
@@ -126,10 +129,6 @@ namespace Pelbenor.OAuth2 {
                 }
                 ckTask.Run();
 
-                // Created only after the task is running. A completion event or Cancel arriving
-                // before this line finds it null and is lost, so the wait then lasts the full
-                // timeout.
-                _tcsLogin = new TaskCompletionSource<bool>();
                 await System.Threading.Tasks.Task.WhenAny(_tcsLogin.Task, System.Threading.Tasks.Task.Delay( 180000 ) );
                 // Stops the listener when the wait ended by timeout or cancel, so the port is
                 // freed before disposal.
@@ -256,6 +255,11 @@ namespace Pelbenor.OAuth2 {
                 return new AuthResponse(ex);
             }
             finally {
+                // Stops the listener when the wait ended by timeout or cancel, so the port is
+                // freed before disposal.
+                if ( oauth2 != null && oauth2.AuthFlowState < 3 ) {
+                    oauth2.Cancel();
+                }
                 oauth2?.Dispose();
             }
         }
