@@ -39,11 +39,11 @@ namespace QRGenerator
         /// <returns></returns>
         public string GenerateQRCode(string qrText)
         {
-            QRCodeGenerator qrGenerator = new QRCodeGenerator();
+            using QRCodeGenerator qrGenerator = new QRCodeGenerator();
             // Any exception from the encoder or the PNG writer reaches the caller here, because
             // this method has no try block, unlike the file-saving methods.
-            QRCodeData qrCodeData = qrGenerator.CreateQrCode(qrText, QRCodeGenerator.ECCLevel.Q);
-            PngByteQRCode qrCode = new PngByteQRCode(qrCodeData);
+            using QRCodeData qrCodeData = qrGenerator.CreateQrCode(qrText, QRCodeGenerator.ECCLevel.Q);
+            using PngByteQRCode qrCode = new PngByteQRCode(qrCodeData);
             // PngByteQRCode writes the PNG bytes itself, without System.Drawing. With quiet zones,
             // a version 1 symbol is 21 modules plus 4 on each side, so 29 × 20 = 580 px square at
             // the default scale.
@@ -62,14 +62,14 @@ namespace QRGenerator
             string genererated;
             try
             {
-                QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 // Level Q lets about a quarter of the codewords be restored. This enlarges the
                 // symbol, so long text reaches bigger versions sooner than at lower levels.
-                QRCodeData qrCodeData = qrGenerator.CreateQrCode(qrText, QRCodeGenerator.ECCLevel.Q);
-                QRCode qrCode = new QRCode(qrCodeData);
+                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(qrText, QRCodeGenerator.ECCLevel.Q);
+                using QRCode qrCode = new QRCode(qrCodeData);
                 // The default GetGraphic overload draws quiet zones, which keeps the saved file in
                 // line with the Base64 output.
-                Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
+                using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 // Image.Save replaces any file already at this path. The folder must already
                 // exist, or Save throws and the error text is returned.
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
@@ -103,10 +103,10 @@ namespace QRGenerator
                 // encoded instead of the raw argument.
                 var url = new QRCoder.PayloadGenerator.Url(qrUrl);
                 string payload = url.ToString();
-                QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                QRCodeData qrCodeData = qrGenerator.CreateQrCode(payload, QRCodeGenerator.ECCLevel.Q);
-                QRCode qrCode = new QRCode(qrCodeData);
-                Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
+                using QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payload, QRCodeGenerator.ECCLevel.Q);
+                using QRCode qrCode = new QRCode(qrCodeData);
+                using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
                 generatedfile = file;
                 return generatedfile;
@@ -131,14 +131,14 @@ namespace QRGenerator
             try
             {
                 string genesavefile;
-                QRCoder.QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCoder.QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 // The payload packs address, subject and body into one string that a mail app can
                 // open as a draft.
                 var mailMsg = new QRCoder.PayloadGenerator.Mail(email, sujet, message);
                 string payloadMail = mailMsg.ToString();
-                QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadMail, QRCodeGenerator.ECCLevel.Q);
-                QRCode qrCode = new QRCode(qrCodeData);
-                Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
+                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadMail, QRCodeGenerator.ECCLevel.Q);
+                using QRCode qrCode = new QRCode(qrCodeData);
+                using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
                 genesavefile = file;
                 return genesavefile;
@@ -164,13 +164,13 @@ namespace QRGenerator
             try
             {
                 string savegeneratedFile;
-                QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 // The GEO encoding produces a geo:<latitude>,<longitude> URI, so the latitude goes first.
                 QRCoder.PayloadGenerator.Geolocation mapparts = new QRCoder.PayloadGenerator.Geolocation(latitude, longitude, QRCoder.PayloadGenerator.Geolocation.GeolocationEncoding.GEO);
                 string payloadUrlWithName = mapparts.ToString();
-                QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrlWithName, QRCodeGenerator.ECCLevel.Q);
-                QRCode qrCode = new QRCode(qrCodeData);
-                Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
+                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrlWithName, QRCodeGenerator.ECCLevel.Q);
+                using QRCode qrCode = new QRCode(qrCodeData);
+                using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
                 savegeneratedFile = file;
                 return savegeneratedFile;
@@ -191,12 +191,12 @@ namespace QRGenerator
             try
             {
                 string savegeneratedFile;
-                QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                using QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 QRCoder.PayloadGenerator.PhoneNumber mapparts = new QRCoder.PayloadGenerator.PhoneNumber(telephone);
                 string payloadUrlWithName = mapparts.ToString();
-                QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrlWithName, QRCodeGenerator.ECCLevel.Q);
-                QRCode qrCode = new QRCode(qrCodeData);
-                Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
+                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrlWithName, QRCodeGenerator.ECCLevel.Q);
+                using QRCode qrCode = new QRCode(qrCodeData);
+                using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
                 savegeneratedFile = file;
                 return savegeneratedFile;
