@@ -58,9 +58,13 @@ namespace ZenleNix
             rsa.LittleEndian = false;
             rsa.ImportPrivateKey(ClefPrive);
             // The result is the first 100 characters of the base64url signature, so changing the
-            // key, charset, encoding or byte order changes every derived password. Substring
-            // throws if the signature text is shorter than 100 characters.
-            return rsa.SignStringENC(motpasse, "base64url").Substring(0, 100);
+            // key, charset, encoding or byte order changes every derived password. A failed
+            // signature is reported as an error; Substring throws if the signature text is
+            // shorter than 100 characters.
+            string signature = rsa.SignStringENC(motpasse, "base64url");
+            if (signature == null)
+                throw new Exception("Erreur lors de l'utilisation du composant Chilkat.");
+            return signature.Substring(0, 100);
         }
         private bool isValideKey(string key)
         {
