@@ -377,9 +377,9 @@ namespace Chilkat {
 		/// path.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose(bool A_0)
+		protected virtual void Dispose(bool disposing)
 		{
-			if (A_0) {
+			if (disposing) {
 				ReleaseImpl();
 			}
 			else

@@ -111,11 +111,11 @@ namespace Chilkat
             {
                 if (disposing)
                 {
-                    inv();
+                    ReleaseManaged();
                 }
                 else
                 {
-                    inw();
+                    ReleaseUnmanaged();
                 }
             }
         }

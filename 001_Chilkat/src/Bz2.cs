@@ -341,9 +341,9 @@ namespace Chilkat {
 			return true;
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose(bool A_0)
+		protected virtual void Dispose(bool disposing)
 		{
-			if (A_0) {
+			if (disposing) {
 				ReleaseImpl();
 			}
 			else

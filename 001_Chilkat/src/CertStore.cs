@@ -70,10 +70,10 @@ public partial class CertStore : IDisposable {
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         if (disposing) {
-            itj();
+            ReleaseManaged();
         }
         else {
-            itk();
+            ReleaseUnmanaged();
         }
     }
 

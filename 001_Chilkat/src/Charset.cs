@@ -74,10 +74,10 @@ public partial class Charset : IDisposable {
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         if (disposing) {
-            itm();
+            ReleaseManaged();
         }
         else {
-            itn();
+            ReleaseUnmanaged();
         }
     }
 

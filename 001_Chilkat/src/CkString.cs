@@ -292,10 +292,10 @@ public partial class CkString : IDisposable {
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         if (disposing) {
-            its();
+            ReleaseManaged();
         }
         else {
-            itt();
+            ReleaseUnmanaged();
         }
     }
 

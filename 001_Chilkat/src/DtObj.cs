@@ -165,10 +165,10 @@ public partial class DtObj : IDisposable {
     [HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
         if (disposing) {
-            itp();
+            ReleaseManaged();
         }
         else {
-            itq();
+            ReleaseUnmanaged();
         }
     }
 

@@ -74,9 +74,9 @@ namespace Chilkat {
         /// <summary>
         /// Only the explicit path calls releaseManaged; the finalizer path does nothing.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0) {
+            if (disposing) {
                 this.releaseManaged();
             }
         }

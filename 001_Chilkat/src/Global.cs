@@ -462,15 +462,15 @@ using System.Runtime.InteropServices;
 
         // Both release paths give back the reference that the constructor took, once: m_impl is
         // cleared first, so a second Dispose finds nothing to release.
-        private unsafe void jay()
+        private unsafe void ReleaseManaged()
         {
             lock (m_lockImpl)
             {
-                jaz();
+                ReleaseUnmanaged();
             }
         }
 
-        private unsafe void jaz()
+        private unsafe void ReleaseUnmanaged()
         {
             ClsGlobal *cPtr = m_impl;
             m_impl = null;
@@ -487,10 +487,10 @@ using System.Runtime.InteropServices;
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing) {
-				jay();
+				ReleaseManaged();
             }
             else {
-				jaz();
+				ReleaseUnmanaged();
             }
         }
 		

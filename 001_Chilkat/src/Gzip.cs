@@ -528,10 +528,10 @@ using System.Runtime.InteropServices;
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing) {
-				jbh();
+				ReleaseManaged();
             }
             else {
-				jbi();
+				ReleaseUnmanaged();
             }
         }
 		

@@ -124,10 +124,10 @@ using System.Runtime.InteropServices;
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing) {
-				jbm();
+				ReleaseManaged();
             }
             else {
-				jbn();
+				ReleaseUnmanaged();
             }
         }
 		

@@ -200,10 +200,10 @@ using System.Runtime.InteropServices;
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing) {
-				jbp();
+				ReleaseManaged();
             }
             else {
-				jbq();
+				ReleaseUnmanaged();
             }
         }
 		

@@ -164,10 +164,10 @@ using System.Runtime.InteropServices;
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             if (disposing) {
-				jbs();
+				ReleaseManaged();
             }
             else {
-				jbt();
+				ReleaseUnmanaged();
             }
         }
 		

@@ -663,13 +663,13 @@ namespace Chilkat {
         /// violations raised by native code.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            // True means an explicit Dispose call and goes to jda. False means the finalizer and
-            // goes to jdb.
-            if (A_0) {
-                jda();
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            // True means an explicit Dispose call and goes to ReleaseManaged. False means the finalizer and
+            // goes to ReleaseUnmanaged.
+            if (disposing) {
+                ReleaseManaged();
             } else {
-                jdb();
+                ReleaseUnmanaged();
             }
         }
 

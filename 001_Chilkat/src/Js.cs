@@ -349,11 +349,11 @@ namespace Chilkat {
         /// native object is released.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True means an explicit Dispose call and false means finalizer cleanup; each takes
             // its own release path.
-            if (A_0) {
+            if (disposing) {
                 this.jej();
             }
             else {

@@ -342,11 +342,11 @@ namespace Chilkat
             {
                 if (disposing)
                 {
-                    inq();
+                    ReleaseManaged();
                 }
                 else
                 {
-                    inr();
+                    ReleaseUnmanaged();
                 }
             }
         }

@@ -133,11 +133,11 @@ namespace Chilkat {
             }
         }
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // True comes from an explicit Dispose and false from the finalizer, each with its own
             // release path.
-            if (A_0) {
+            if (disposing) {
                 this.jer();
             }
             else {

@@ -106,13 +106,13 @@ namespace Chilkat {
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            // True means an explicit Dispose call and goes to jde. False means the finalizer and
-            // goes to jdf.
-            if (A_0) {
-                jde();
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            // True means an explicit Dispose call and goes to ReleaseManaged. False means the finalizer and
+            // goes to ReleaseUnmanaged.
+            if (disposing) {
+                ReleaseManaged();
             } else {
-                jdf();
+                ReleaseUnmanaged();
             }
         }
 

@@ -132,13 +132,13 @@ namespace Chilkat {
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
-            // True means an explicit Dispose call and goes to jdc. False means the finalizer and
-            // goes to jdd.
-            if (A_0) {
-                jdc();
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
+            // True means an explicit Dispose call and goes to ReleaseManaged. False means the finalizer and
+            // goes to ReleaseUnmanaged.
+            if (disposing) {
+                ReleaseManaged();
             } else {
-                jdd();
+                ReleaseUnmanaged();
             }
         }
 

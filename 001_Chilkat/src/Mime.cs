@@ -25,10 +25,10 @@ public partial class Mime : IDisposable {
     [HandleProcessCorruptedStateExceptions()]
     protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.I1)] bool bDisposing) {
 	if (bDisposing) {
-	    jgb();
+	    ReleaseManaged();
 	}
 	else {
-	    jgc();
+	    ReleaseUnmanaged();
         }
     }
 

@@ -44,10 +44,10 @@ public partial class Ntlm : IDisposable {
     [HandleProcessCorruptedStateExceptions()]
     protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.I1)] bool bDisposing) {
 	if (bDisposing) {
-	    jgd();
+	    ReleaseManaged();
 	}
 	else {
-	    jge();
+	    ReleaseUnmanaged();
         }
     }
 

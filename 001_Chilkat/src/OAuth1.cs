@@ -44,10 +44,10 @@ public partial class OAuth1 : IDisposable {
     [HandleProcessCorruptedStateExceptions()]
     protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.I1)] bool bDisposing) {
 	if (bDisposing) {
-	    jgg();
+	    ReleaseManaged();
 	}
 	else {
-	    jgh();
+	    ReleaseUnmanaged();
         }
     }
 

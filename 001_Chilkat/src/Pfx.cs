@@ -84,9 +84,9 @@ namespace Chilkat {
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose(bool A_0)
+		protected virtual void Dispose(bool disposing)
 		{
-			if (A_0) {
+			if (disposing) {
 				ReleaseImpl();
 			}
 			else

@@ -620,9 +620,9 @@ public partial class SFtp : IDisposable
     /// tearing down the process.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (A_0)
+        if (disposing)
             this.jip();
         else
             this.jiq();

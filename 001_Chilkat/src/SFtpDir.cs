@@ -116,11 +116,11 @@ public partial class SFtpDir : IDisposable
 	}
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
         // true comes from Dispose(), false from finalization; each path has its own release
         // routine.
-        if (A_0)
+        if (disposing)
             this.jir();
         else
             this.jis();

@@ -1257,11 +1257,11 @@ namespace Chilkat {
 		/// paths apart, because finalizer-thread cleanup must not assume other managed objects are
 		/// still usable.
 		/// </summary>
-		[HandleProcessCorruptedStateExceptions()]protected virtual void Dispose([ MarshalAs( UnmanagedType.U1 ) ] bool A_0)
+		[HandleProcessCorruptedStateExceptions()]protected virtual void Dispose([ MarshalAs( UnmanagedType.U1 ) ] bool disposing)
 		{
 			// A true argument means a deliberate call from Dispose(). A false argument means a
 			// call from finalization, where the object is already unreachable.
-			if ((A_0))
+			if ((disposing))
 			{
 				this.AfterLastReference();
 			}

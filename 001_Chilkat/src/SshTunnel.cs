@@ -575,12 +575,12 @@ public void FireTaskCompleted(object sender, TaskCompletedEventArgs args)
 			if (disposing) {
 			// Cleanup code here...
 
-			jky();
+			ReleaseManaged();
 			}
 			else {
 				// Executed from the GC finalizer.  
 				// Do not access any managed objects.
-				jkz();
+				ReleaseUnmanaged();
 			}
 		}
 

@@ -183,11 +183,11 @@ namespace Chilkat
             {
                 if (disposing)
                 {
-                    inx();
+                    ReleaseManaged();
                 }
                 else
                 {
-                    iny();
+                    ReleaseUnmanaged();
                 }
             }
         }

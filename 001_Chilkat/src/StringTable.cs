@@ -111,11 +111,11 @@ namespace Chilkat
             {
                 if (disposing)
                 {
-                    ins();
+                    ReleaseManaged();
                 }
                 else
                 {
-                    inu();
+                    ReleaseUnmanaged();
                 }
             }
         }

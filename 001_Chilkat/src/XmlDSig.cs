@@ -155,10 +155,10 @@ namespace Chilkat {
 
 		protected virtual void Dispose(
 			[MarshalAsAttribute(UnmanagedType.U1)] 
-			bool A_0)
+			bool disposing)
 		{
 			// True means an explicit Dispose call; false means finalization.
-			if (A_0) {
+			if (disposing) {
 				dispose_impl();
 			}
 			else {
