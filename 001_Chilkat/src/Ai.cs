@@ -32,7 +32,7 @@ namespace Chilkat {
       // KeepAlive at the end of each member keeps this wrapper reachable until the native work
       // above has returned, so a finalizer cannot release the native object in the middle of a
       // call.
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ namespace Chilkat {
         Module1.auf((RefCountedObject*)m_impl);
       }
       Module1.ta = 864;
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
     }
 
   /// <summary>
@@ -72,12 +72,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onAbortCheck = (AbortCheckEventHandler)System.Delegate.Combine(m_onAbortCheck, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onAbortCheck = (AbortCheckEventHandler)System.Delegate.Remove(m_onAbortCheck, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -105,12 +105,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onPercentDone = (PercentDoneEventHandler)System.Delegate.Combine(m_onPercentDone, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onPercentDone = (PercentDoneEventHandler)System.Delegate.Remove(m_onPercentDone, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -133,12 +133,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onProgressInfo = (ProgressInfoEventHandler)System.Delegate.Combine(m_onProgressInfo, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onProgressInfo = (ProgressInfoEventHandler)System.Delegate.Remove(m_onProgressInfo, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -161,12 +161,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onTextData = (TextDataEventHandler)System.Delegate.Combine(m_onTextData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onTextData = (TextDataEventHandler)System.Delegate.Remove(m_onTextData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -189,12 +189,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onBinaryData = (BinaryDataEventHandler)System.Delegate.Combine(m_onBinaryData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onBinaryData = (BinaryDataEventHandler)System.Delegate.Remove(m_onBinaryData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -217,12 +217,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onTaskCompleted = (TaskCompletedEventHandler)System.Delegate.Combine(m_onTaskCompleted, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onTaskCompleted = (TaskCompletedEventHandler)System.Delegate.Remove(m_onTaskCompleted, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -248,7 +248,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return false; }
 	// Bools cross the boundary as one byte (U1), matching the MarshalAs on the accessor.
 	bool retObj = Module1.atv((ClsBase*)stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -259,7 +259,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.atu((ClsBase*)stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -268,7 +268,7 @@ namespace Chilkat {
                 ClsAi* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.att(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -277,7 +277,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.ats(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -287,7 +287,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return false; }
 	// Read-only; with no native object this reports false.
 	bool retObj = Module1.atr(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -303,7 +303,7 @@ namespace Chilkat {
                 // from a stored zero.
                 if (stack_this_impl == null) { return 0; }
 	int retObj = Module1.atq((ClsBase*)stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -312,7 +312,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.atp((ClsBase*)stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -321,7 +321,7 @@ namespace Chilkat {
                 ClsAi* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.ato(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -330,7 +330,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.atn(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -342,7 +342,7 @@ namespace Chilkat {
                 ClsAi* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return 0; }
 	int retObj = Module1.atm(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -351,7 +351,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.atl(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -363,7 +363,7 @@ namespace Chilkat {
                 ClsAi* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return 0; }
 	int retObj = Module1.atk(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -372,7 +372,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.atj(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -384,7 +384,7 @@ namespace Chilkat {
                 ClsAi* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.atf((ClsBase*)stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -393,7 +393,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.ate((ClsBase*)stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -402,7 +402,7 @@ namespace Chilkat {
                 ClsAi* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.atd(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -413,7 +413,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return 0; }
 	// 0 when there is no native object, which cannot come from a real response status.
 	int retObj = Module1.asx(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -423,7 +423,7 @@ namespace Chilkat {
                 ClsAi* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.asu(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -432,7 +432,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.ast(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -456,8 +456,8 @@ namespace Chilkat {
       Dispose(true);
       // Suppresses finalization after an explicit Dispose, so the false branch never runs for a
       // disposed instance.
-      System.GC.SuppressFinalize((object)this);
-      System.GC.KeepAlive((object)this);
+      System.GC.SuppressFinalize(this);
+      System.GC.KeepAlive(this);
     }
 
     public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);

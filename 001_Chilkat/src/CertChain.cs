@@ -75,7 +75,7 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 		[return: MarshalAs(UnmanagedType.U1)]
 		get {
 		if (m_impl == null) {
-			return (bool)false;
+			return false;
 			}
 
 			bool retVal = CkCertChain_getLastMethodSuccess(m_impl);
@@ -97,7 +97,7 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 		{
 		get {
 		if (m_impl == null) {
-			return (int)0;
+			return 0;
 			}
 
 			int retVal = CkCertChain_NumCerts(m_impl);
@@ -114,7 +114,7 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 		{
 		get {
 		if (m_impl == null) {
-			return (int)0;
+			return 0;
 			}
 
 			int retVal = CkCertChain_NumExpiredCerts(m_impl);
@@ -131,7 +131,7 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 		[return: MarshalAs(UnmanagedType.U1)]
 		get {
 		if (m_impl == null) {
-			return (bool)false;
+			return false;
 			}
 
 			bool retVal = CkCertChain_ReachesRoot(m_impl);

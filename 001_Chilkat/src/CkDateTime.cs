@@ -391,7 +391,7 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 		{
 		get {
 		if (m_impl == null) {
-			return (int)0;
+			return 0;
 			}
 
 			int retVal = CkDateTime_IsDst(m_impl);
@@ -408,7 +408,7 @@ chilkat.ChilkatEnvironment.LastObject = 864;
 		{
 		get {
 		if (m_impl == null) {
-			return (int)0;
+			return 0;
 			}
 
 			int retVal = CkDateTime_UtcOffset(m_impl);

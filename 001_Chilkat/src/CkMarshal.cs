@@ -79,8 +79,7 @@ namespace Chilkat
             if (x == null)
             {
                 *length = 0;
-                void* tMemNull = null;
-                return tMemNull;
+                return null;
             }
 
 			int x_len = x.Length;
@@ -98,8 +97,7 @@ namespace Chilkat
 
 				if (x_len == 0)
 				{
-					void *tMemNull = null;
-					return tMemNull;
+					return null;
 				}
 			}
 				
@@ -117,11 +115,7 @@ namespace Chilkat
 			if ((length == 0) || (x == null))
 				return new byte[0];
 
-			IntPtr msg;
-			unsafe
-			{
-				msg = new IntPtr(x);
-			}
+			IntPtr msg = new IntPtr(x);
 			byte[] x2 = new byte[length];
 			Marshal.Copy(msg,x2,0,length);
 			return x2;

@@ -83,7 +83,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -118,7 +118,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -149,7 +149,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -179,7 +179,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -210,7 +210,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -242,7 +242,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -275,7 +275,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -306,7 +306,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -337,7 +337,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -360,7 +360,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -392,7 +392,7 @@ using System.Runtime.InteropServices;
                 ClsGlobal *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				

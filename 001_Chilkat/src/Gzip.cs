@@ -326,7 +326,7 @@ using System.Runtime.InteropServices;
                 ClsGzip *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -359,7 +359,7 @@ using System.Runtime.InteropServices;
                 ClsGzip *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -389,7 +389,7 @@ using System.Runtime.InteropServices;
                 ClsGzip *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -421,7 +421,7 @@ using System.Runtime.InteropServices;
                 ClsGzip *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -453,7 +453,7 @@ using System.Runtime.InteropServices;
                 ClsGzip *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				

@@ -70,7 +70,7 @@ using System.Runtime.InteropServices;
                 ClsHashtable *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -93,7 +93,7 @@ using System.Runtime.InteropServices;
                 ClsHashtable *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				

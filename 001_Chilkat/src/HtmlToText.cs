@@ -73,7 +73,7 @@ using System.Runtime.InteropServices;
                 ClsHtmlToText *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -105,7 +105,7 @@ using System.Runtime.InteropServices;
                 ClsHtmlToText *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -136,7 +136,7 @@ using System.Runtime.InteropServices;
                 ClsHtmlToText *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				
@@ -169,7 +169,7 @@ using System.Runtime.InteropServices;
                 ClsHtmlToText *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				

@@ -70,7 +70,7 @@ using System.Runtime.InteropServices;
                 ClsHtmlToXml *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -102,7 +102,7 @@ using System.Runtime.InteropServices;
                 ClsHtmlToXml *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (bool)false;
+                    return false;
                 }
 				
 				
@@ -133,7 +133,7 @@ using System.Runtime.InteropServices;
                 ClsHtmlToXml *cPtr = m_impl;
                 if (cPtr == null)
                 {
-                    return (int)0;
+                    return 0;
                 }
 				
 				

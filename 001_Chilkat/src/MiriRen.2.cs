@@ -14,12 +14,12 @@ namespace Chilkat {
         /// </summary>
         object m_lockImpl;
         unsafe ClsRest * m_impl;
-        AbortCheckEventHandler jhh;
-        PercentDoneEventHandler jhi;
-        ProgressInfoEventHandler jhj;
-        TextDataEventHandler jhk;
-        BinaryDataEventHandler jhl;
-        TaskCompletedEventHandler jhm;
+        AbortCheckEventHandler m_abortCheck;
+        PercentDoneEventHandler m_percentDone;
+        ProgressInfoEventHandler m_progressInfo;
+        TextDataEventHandler m_textData;
+        BinaryDataEventHandler m_binaryData;
+        TaskCompletedEventHandler m_taskCompleted;
 
         /// <summary>
         /// Returns the raw native pointer without taking a reference; the caller must not use it
@@ -45,14 +45,14 @@ namespace Chilkat {
             // The delegate field is replaced under lock(this) so concurrent add and remove calls
             // cannot lose a subscription; Combine and Remove return new delegates, so a handler
             // already copied by a raise method is unaffected.
-            add {  lock (this) { jhh = (AbortCheckEventHandler)System.Delegate.Combine(jhh, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhh = (AbortCheckEventHandler)System.Delegate.Remove (jhh, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_abortCheck = (AbortCheckEventHandler)System.Delegate.Combine(m_abortCheck, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_abortCheck = (AbortCheckEventHandler)System.Delegate.Remove (m_abortCheck, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnAbortCheck(object value0,AbortCheckEventArgs value1)
         {
             // The field is copied to a local once, so a handler removed on another thread after
             // the null check cannot cause a NullReferenceException during the call.
-            AbortCheckEventHandler handler = jhh;
+            AbortCheckEventHandler handler = m_abortCheck;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -64,19 +64,19 @@ namespace Chilkat {
         /// </summary>
         public void FireAbortCheck(object sender,AbortCheckEventArgs args)
         {
-            AbortCheckEventHandler handler = jhh;
+            AbortCheckEventHandler handler = m_abortCheck;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event PercentDoneEventHandler OnPercentDone {
-            add {  lock (this) { jhi = (PercentDoneEventHandler)System.Delegate.Combine(jhi, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhi = (PercentDoneEventHandler)System.Delegate.Remove (jhi, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_percentDone = (PercentDoneEventHandler)System.Delegate.Combine(m_percentDone, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_percentDone = (PercentDoneEventHandler)System.Delegate.Remove (m_percentDone, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnPercentDone(object value0,PercentDoneEventArgs value1)
         {
-            PercentDoneEventHandler handler = jhi;
+            PercentDoneEventHandler handler = m_percentDone;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -84,19 +84,19 @@ namespace Chilkat {
         }
         public void FirePercentDone(object sender,PercentDoneEventArgs args)
         {
-            PercentDoneEventHandler handler = jhi;
+            PercentDoneEventHandler handler = m_percentDone;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event ProgressInfoEventHandler OnProgressInfo {
-            add {  lock (this) { jhj = (ProgressInfoEventHandler)System.Delegate.Combine(jhj, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhj = (ProgressInfoEventHandler)System.Delegate.Remove (jhj, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_progressInfo = (ProgressInfoEventHandler)System.Delegate.Combine(m_progressInfo, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_progressInfo = (ProgressInfoEventHandler)System.Delegate.Remove (m_progressInfo, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnProgressInfo(object value0,ProgressInfoEventArgs value1)
         {
-            ProgressInfoEventHandler handler = jhj;
+            ProgressInfoEventHandler handler = m_progressInfo;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -104,19 +104,19 @@ namespace Chilkat {
         }
         public void FireProgressInfo(object sender,ProgressInfoEventArgs args)
         {
-            ProgressInfoEventHandler handler = jhj;
+            ProgressInfoEventHandler handler = m_progressInfo;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event TextDataEventHandler OnTextData {
-            add {  lock (this) { jhk = (TextDataEventHandler)System.Delegate.Combine(jhk, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhk = (TextDataEventHandler)System.Delegate.Remove (jhk, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_textData = (TextDataEventHandler)System.Delegate.Combine(m_textData, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_textData = (TextDataEventHandler)System.Delegate.Remove (m_textData, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnTextData(object value0,TextDataEventArgs value1)
         {
-            TextDataEventHandler handler = jhk;
+            TextDataEventHandler handler = m_textData;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -124,19 +124,19 @@ namespace Chilkat {
         }
         public void FireTextData(object sender,TextDataEventArgs args)
         {
-            TextDataEventHandler handler = jhk;
+            TextDataEventHandler handler = m_textData;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event BinaryDataEventHandler OnBinaryData {
-            add {  lock (this) { jhl = (BinaryDataEventHandler)System.Delegate.Combine(jhl, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhl = (BinaryDataEventHandler)System.Delegate.Remove (jhl, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_binaryData = (BinaryDataEventHandler)System.Delegate.Combine(m_binaryData, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_binaryData = (BinaryDataEventHandler)System.Delegate.Remove (m_binaryData, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnBinaryData(object value0,BinaryDataEventArgs value1)
         {
-            BinaryDataEventHandler handler = jhl;
+            BinaryDataEventHandler handler = m_binaryData;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -144,19 +144,19 @@ namespace Chilkat {
         }
         public void FireBinaryData(object sender,BinaryDataEventArgs args)
         {
-            BinaryDataEventHandler handler = jhl;
+            BinaryDataEventHandler handler = m_binaryData;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event TaskCompletedEventHandler OnTaskCompleted {
-            add {  lock (this) { jhm = (TaskCompletedEventHandler)System.Delegate.Combine(jhm, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhm = (TaskCompletedEventHandler)System.Delegate.Remove (jhm, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_taskCompleted = (TaskCompletedEventHandler)System.Delegate.Combine(m_taskCompleted, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_taskCompleted = (TaskCompletedEventHandler)System.Delegate.Remove (m_taskCompleted, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnTaskCompleted(object value0,TaskCompletedEventArgs value1)
         {
-            TaskCompletedEventHandler handler = jhm;
+            TaskCompletedEventHandler handler = m_taskCompleted;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -164,7 +164,7 @@ namespace Chilkat {
         }
         public void FireTaskCompleted(object sender,TaskCompletedEventArgs args)
         {
-            TaskCompletedEventHandler handler = jhm;
+            TaskCompletedEventHandler handler = m_taskCompleted;
 
             if (handler != null) {
                 handler(sender,args);
@@ -779,12 +779,12 @@ namespace Chilkat {
         public delegate void TextDataEventHandler(object sender, TextDataEventArgs args);
         object m_lockImpl;
         unsafe ClsSCard * m_impl;
-        AbortCheckEventHandler jhy;
-        PercentDoneEventHandler jhz;
-        ProgressInfoEventHandler jia;
-        TextDataEventHandler jib;
-        BinaryDataEventHandler jic;
-        TaskCompletedEventHandler jid;
+        AbortCheckEventHandler m_abortCheck;
+        PercentDoneEventHandler m_percentDone;
+        ProgressInfoEventHandler m_progressInfo;
+        TextDataEventHandler m_textData;
+        BinaryDataEventHandler m_binaryData;
+        TaskCompletedEventHandler m_taskCompleted;
 
         /// <summary>
         /// Same reference-taking rule as the Url pointer constructor: one Module1.auf call per
@@ -836,12 +836,12 @@ namespace Chilkat {
         public event AbortCheckEventHandler OnAbortCheck {
             // Same locked Combine pattern as Rest; SCard keeps its own delegate fields, so
             // subscribers of one class never receive the other's events.
-            add {  lock (this) { jhy = (AbortCheckEventHandler)System.Delegate.Combine(jhy, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhy = (AbortCheckEventHandler)System.Delegate.Remove (jhy, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_abortCheck = (AbortCheckEventHandler)System.Delegate.Combine(m_abortCheck, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_abortCheck = (AbortCheckEventHandler)System.Delegate.Remove (m_abortCheck, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnAbortCheck(object value0,AbortCheckEventArgs value1)
         {
-            AbortCheckEventHandler handler = jhy;
+            AbortCheckEventHandler handler = m_abortCheck;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -849,19 +849,19 @@ namespace Chilkat {
         }
         public void FireAbortCheck(object sender,AbortCheckEventArgs args)
         {
-            AbortCheckEventHandler handler = jhy;
+            AbortCheckEventHandler handler = m_abortCheck;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event PercentDoneEventHandler OnPercentDone {
-            add {  lock (this) { jhz = (PercentDoneEventHandler)System.Delegate.Combine(jhz, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jhz = (PercentDoneEventHandler)System.Delegate.Remove (jhz, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_percentDone = (PercentDoneEventHandler)System.Delegate.Combine(m_percentDone, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_percentDone = (PercentDoneEventHandler)System.Delegate.Remove (m_percentDone, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnPercentDone(object value0,PercentDoneEventArgs value1)
         {
-            PercentDoneEventHandler handler = jhz;
+            PercentDoneEventHandler handler = m_percentDone;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -869,19 +869,19 @@ namespace Chilkat {
         }
         public void FirePercentDone(object sender,PercentDoneEventArgs args)
         {
-            PercentDoneEventHandler handler = jhz;
+            PercentDoneEventHandler handler = m_percentDone;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event ProgressInfoEventHandler OnProgressInfo {
-            add {  lock (this) { jia = (ProgressInfoEventHandler)System.Delegate.Combine(jia, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jia = (ProgressInfoEventHandler)System.Delegate.Remove (jia, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_progressInfo = (ProgressInfoEventHandler)System.Delegate.Combine(m_progressInfo, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_progressInfo = (ProgressInfoEventHandler)System.Delegate.Remove (m_progressInfo, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnProgressInfo(object value0,ProgressInfoEventArgs value1)
         {
-            ProgressInfoEventHandler handler = jia;
+            ProgressInfoEventHandler handler = m_progressInfo;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -889,19 +889,19 @@ namespace Chilkat {
         }
         public void FireProgressInfo(object sender,ProgressInfoEventArgs args)
         {
-            ProgressInfoEventHandler handler = jia;
+            ProgressInfoEventHandler handler = m_progressInfo;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event TextDataEventHandler OnTextData {
-            add {  lock (this) { jib = (TextDataEventHandler)System.Delegate.Combine(jib, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jib = (TextDataEventHandler)System.Delegate.Remove (jib, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_textData = (TextDataEventHandler)System.Delegate.Combine(m_textData, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_textData = (TextDataEventHandler)System.Delegate.Remove (m_textData, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnTextData(object value0,TextDataEventArgs value1)
         {
-            TextDataEventHandler handler = jib;
+            TextDataEventHandler handler = m_textData;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -909,19 +909,19 @@ namespace Chilkat {
         }
         public void FireTextData(object sender,TextDataEventArgs args)
         {
-            TextDataEventHandler handler = jib;
+            TextDataEventHandler handler = m_textData;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event BinaryDataEventHandler OnBinaryData {
-            add {  lock (this) { jic = (BinaryDataEventHandler)System.Delegate.Combine(jic, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jic = (BinaryDataEventHandler)System.Delegate.Remove (jic, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_binaryData = (BinaryDataEventHandler)System.Delegate.Combine(m_binaryData, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_binaryData = (BinaryDataEventHandler)System.Delegate.Remove (m_binaryData, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnBinaryData(object value0,BinaryDataEventArgs value1)
         {
-            BinaryDataEventHandler handler = jic;
+            BinaryDataEventHandler handler = m_binaryData;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -929,19 +929,19 @@ namespace Chilkat {
         }
         public void FireBinaryData(object sender,BinaryDataEventArgs args)
         {
-            BinaryDataEventHandler handler = jic;
+            BinaryDataEventHandler handler = m_binaryData;
 
             if (handler != null) {
                 handler(sender,args);
             }
         }
         public event TaskCompletedEventHandler OnTaskCompleted {
-            add {  lock (this) { jid = (TaskCompletedEventHandler)System.Delegate.Combine(jid, value); } System.GC.KeepAlive(this); }
-            remove {  lock (this) { jid = (TaskCompletedEventHandler)System.Delegate.Remove (jid, value); } System.GC.KeepAlive(this); }
+            add {  lock (this) { m_taskCompleted = (TaskCompletedEventHandler)System.Delegate.Combine(m_taskCompleted, value); } System.GC.KeepAlive(this); }
+            remove {  lock (this) { m_taskCompleted = (TaskCompletedEventHandler)System.Delegate.Remove (m_taskCompleted, value); } System.GC.KeepAlive(this); }
         }
         protected void raise_OnTaskCompleted(object value0,TaskCompletedEventArgs value1)
         {
-            TaskCompletedEventHandler handler = jid;
+            TaskCompletedEventHandler handler = m_taskCompleted;
 
             if (handler != null) {
                 handler(value0,value1);
@@ -949,7 +949,7 @@ namespace Chilkat {
         }
         public void FireTaskCompleted(object sender,TaskCompletedEventArgs args)
         {
-            TaskCompletedEventHandler handler = jid;
+            TaskCompletedEventHandler handler = m_taskCompleted;
 
             if (handler != null) {
                 handler(sender,args);

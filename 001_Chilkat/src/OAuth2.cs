@@ -17,19 +17,19 @@ namespace Chilkat {
         Module1.auf((RefCountedObject*)m_impl);
       }
       Module1.ta = 864;
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
     }
 
   public event TaskCompletedEventHandler OnTaskCompleted {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onTaskCompleted = (TaskCompletedEventHandler)System.Delegate.Combine(m_onTaskCompleted, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onTaskCompleted = (TaskCompletedEventHandler)System.Delegate.Remove(m_onTaskCompleted, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -50,7 +50,7 @@ namespace Chilkat {
 	get(stack_this_impl, x);
 	string retObj = CkMarshal.XToString(x);
 	Module1.XString_delete(x);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
     }
@@ -62,7 +62,7 @@ namespace Chilkat {
 	CkMarshal.StringToX(value, x);
 	put(stack_this_impl, x);
 	Module1.XString_delete(x);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
     }
 
@@ -85,7 +85,7 @@ namespace Chilkat {
                 ClsOAuth2* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.OAuth2_getCodeChallenge(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -94,7 +94,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.OAuth2_putCodeChallenge(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -103,7 +103,7 @@ namespace Chilkat {
                 ClsOAuth2* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return 0; }
 	int retObj = Module1.OAuth2_getListenPort(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -112,7 +112,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.OAuth2_putListenPort(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -125,7 +125,7 @@ namespace Chilkat {
                 ClsOAuth2* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return 0; }
 	int retObj = Module1.OAuth2_getAuthFlowState(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -135,7 +135,7 @@ namespace Chilkat {
                 ClsOAuth2* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.atf((ClsBase*)stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -144,7 +144,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.ate((ClsBase*)stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -159,7 +159,7 @@ namespace Chilkat {
 	XString* x = Module1.aso();
 	string retObj = Module1.OAuth2_startAuth(stack_this_impl, x) ? CkMarshal.XToString(x) : null;
 	Module1.XString_delete(x);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
     }
@@ -174,7 +174,7 @@ namespace Chilkat {
 	if (taskImpl == null) { return null; }
 	Task task = new Task(taskImpl);
 	Module1.Task_whenDone(taskImpl, () => raise_OnTaskCompleted(this, new TaskCompletedEventArgs(task)));
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return task;
     }
@@ -187,7 +187,7 @@ namespace Chilkat {
                 ClsOAuth2* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.OAuth2_cancel(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
     }
@@ -200,14 +200,14 @@ namespace Chilkat {
                 ClsOAuth2* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.OAuth2_refreshAccessToken(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
     }
 
     public unsafe void	SleepMs(int millisec) {
 	Module1.OAuth2_sleepMs(millisec);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
     }
 
     // Both paths give back the constructor's reference once; m_impl is cleared first.
@@ -236,8 +236,8 @@ namespace Chilkat {
 
     public void Dispose() {
       Dispose(true);
-      System.GC.SuppressFinalize((object)this);
-      System.GC.KeepAlive((object)this);
+      System.GC.SuppressFinalize(this);
+      System.GC.KeepAlive(this);
     }
 
     public delegate void TaskCompletedEventHandler(object sender, TaskCompletedEventArgs args);

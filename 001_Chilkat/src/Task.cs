@@ -28,7 +28,7 @@ namespace Chilkat {
       Module1.ta = 864;
       // Keeps this wrapper reachable until construction finishes, so the finalizer cannot run
       // against a half-built wrapper.
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
     }
 
     /// <summary>
@@ -42,7 +42,7 @@ namespace Chilkat {
         Module1.auf((RefCountedObject*)m_impl);
       }
       Module1.ta = 864;
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
     }
 
   /// <summary>
@@ -66,12 +66,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onAbortCheck = (AbortCheckEventHandler)System.Delegate.Combine(m_onAbortCheck, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onAbortCheck = (AbortCheckEventHandler)System.Delegate.Remove(m_onAbortCheck, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -97,12 +97,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onPercentDone = (PercentDoneEventHandler)System.Delegate.Combine(m_onPercentDone, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onPercentDone = (PercentDoneEventHandler)System.Delegate.Remove(m_onPercentDone, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -125,12 +125,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onProgressInfo = (ProgressInfoEventHandler)System.Delegate.Combine(m_onProgressInfo, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onProgressInfo = (ProgressInfoEventHandler)System.Delegate.Remove(m_onProgressInfo, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -153,12 +153,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onTextData = (TextDataEventHandler)System.Delegate.Combine(m_onTextData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onTextData = (TextDataEventHandler)System.Delegate.Remove(m_onTextData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -181,12 +181,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onBinaryData = (BinaryDataEventHandler)System.Delegate.Combine(m_onBinaryData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onBinaryData = (BinaryDataEventHandler)System.Delegate.Remove(m_onBinaryData, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -209,12 +209,12 @@ namespace Chilkat {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       add {
         m_onTaskCompleted = (TaskCompletedEventHandler)System.Delegate.Combine(m_onTaskCompleted, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
       remove {
         m_onTaskCompleted = (TaskCompletedEventHandler)System.Delegate.Remove(m_onTaskCompleted, value);
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
       }
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -239,7 +239,7 @@ namespace Chilkat {
                 ClsTask* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.hnl(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -252,7 +252,7 @@ namespace Chilkat {
                 ClsTask* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return 0; }
 	int retObj = Module1.atq((ClsBase*)stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -261,7 +261,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.atp((ClsBase*)stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -271,7 +271,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return false; }
 	// False when there is no native task, so a missing task is not reported as Inert.
 	bool retObj = Module1.hnk(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -281,7 +281,7 @@ namespace Chilkat {
                 ClsTask* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.hnj(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -291,7 +291,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.hni(stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -303,7 +303,7 @@ namespace Chilkat {
                 ClsTask* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.atf((ClsBase*)stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -312,7 +312,7 @@ namespace Chilkat {
             if (stack_this_impl != null) {
 
 	Module1.ate((ClsBase*)stack_this_impl, value);
-            System.GC.KeepAlive((object)this);
+            System.GC.KeepAlive(this);
             }
         }
     }
@@ -322,7 +322,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return false; }
 	// False when there is no native task.
 	bool retObj = Module1.hnh(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -333,7 +333,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return 0; }
 	// 0 both before progress and when there is no native task.
 	int retObj = Module1.hng(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -344,7 +344,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return 0; }
 	// 0 when there is no native task, which looks the same as an empty log.
 	int retObj = Module1.hnf(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -355,7 +355,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return 0; }
 	// 0 when there is no native task; the code does not tell that apart from a status of 0.
 	int retObj = Module1.hnb(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -366,7 +366,7 @@ namespace Chilkat {
                 if (stack_this_impl == null) { return 0; }
 	// 0 when there is no native task.
 	int retObj = Module1.hna(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -378,7 +378,7 @@ namespace Chilkat {
 	// False both for a failed task and when there is no native task; read Finished to tell them
 	// apart.
 	bool retObj = Module1.hmz(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
         }
@@ -392,7 +392,7 @@ namespace Chilkat {
                 ClsTask* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.Task_run(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
     }
@@ -405,7 +405,7 @@ namespace Chilkat {
                 ClsTask* stack_this_impl = m_impl;
                 if (stack_this_impl == null) { return false; }
 	bool retObj = Module1.Task_cancel(stack_this_impl);
-    System.GC.KeepAlive((object)this);
+    System.GC.KeepAlive(this);
 
     return retObj;
     }
@@ -442,8 +442,8 @@ namespace Chilkat {
       Dispose(true);
       // Suppresses finalization after an explicit Dispose so release runs only once through this
       // path.
-      System.GC.SuppressFinalize((object)this);
-      System.GC.KeepAlive((object)this);
+      System.GC.SuppressFinalize(this);
+      System.GC.KeepAlive(this);
     }
 
     public delegate void AbortCheckEventHandler(object sender, AbortCheckEventArgs args);

@@ -308,7 +308,7 @@ namespace Chilkat {
 			get {
 				// With no native object every getter returns false or 0, which cannot be told
 				// apart from a real false or 0 reported by native code.
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_CloseAutoRespond(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -328,7 +328,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool CloseReceived {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_CloseReceived(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -343,7 +343,7 @@ namespace Chilkat {
 			get {
 				// Stays 0 until a close frame has been received; check CloseReceived before
 				// reading it.
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsWebSocket_get_CloseStatusCode(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -356,7 +356,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool FinalFrame {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_FinalFrame(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -369,7 +369,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe int FrameDataLen {
 			get {
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsWebSocket_get_FrameDataLen(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -382,7 +382,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe int FrameOpcodeInt {
 			get {
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsWebSocket_get_FrameOpcodeInt(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -394,7 +394,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe int HeartbeatMs {
 			get {
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				// Heartbeat and LastMethodSuccess live on the shared native base, so the pointer
 				// is cast to ClsBase rather than using a WebSocket-specific entry point.
 				int retVal = Chilkat.NativeMethods.ClsBase_get_HeartbeatMs((Chilkat.ClsBase *)m_impl);
@@ -415,7 +415,7 @@ namespace Chilkat {
 		public unsafe int IdleTimeoutMs {
 			// Milliseconds; the value is passed to native code without any range check here.
 			get {
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsWebSocket_get_IdleTimeoutMs(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -434,7 +434,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool IsConnected {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_IsConnected(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -447,7 +447,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool LastMethodSuccess {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsBase_get_LastMethodSuccess((Chilkat.ClsBase *)m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -469,7 +469,7 @@ namespace Chilkat {
 			// Only meaningful when PingAutoRespond is false; otherwise the PONG is sent
 			// automatically.
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_NeedSendPong(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -482,7 +482,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool PingAutoRespond {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_PingAutoRespond(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -502,7 +502,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool PongAutoConsume {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_PongAutoConsume(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -521,7 +521,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool PongConsumed {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsWebSocket_get_PongConsumed(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -537,7 +537,7 @@ namespace Chilkat {
 			// Only meaningful after a ReceiveFrame call has failed; the value is an integer code
 			// interpreted by native code.
 			get {
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsWebSocket_get_ReadFrameFailReason(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -556,11 +556,11 @@ namespace Chilkat {
 			// leave the current native object unchanged.
 			if (task == null) { return false; }
 			Chilkat.ClsTask *tmp_task = (Chilkat.ClsTask *)task.getImpl();
-			if (tmp_task == null) { System.GC.KeepAlive(this); return (bool)false; }
+			if (tmp_task == null) { System.GC.KeepAlive(this); return false; }
 			// 30 is the type selector passed to native code for this class, and the returned
 			// object is cast to a WebSocket pointer.
 			Chilkat.ClsWebSocket *retObj = (Chilkat.ClsWebSocket *)Chilkat.NativeMethodsBase.ChilkatObject_LoadTaskCaller(tmp_task, 30);
-			if (retObj == null) { System.GC.KeepAlive(this); return (bool)false; }
+			if (retObj == null) { System.GC.KeepAlive(this); return false; }
 			// The old native object is released only after the replacement is known to be
 			// non-null, so a failed load never leaves the wrapper empty.
 			if (m_impl != null) Chilkat.NativeMethodsBase.ChilkatObject_Dispose(((IntPtr)(m_impl)));

@@ -55,7 +55,7 @@ namespace Chilkat {
 			get {
 				// An empty wrapper reports false, the same as the external-reference block being
 				// switched off.
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsXmlDSig_get_IgnoreExternalRefs(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -76,7 +76,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe bool LastMethodSuccess {
 			get {
-				if (m_impl == null) { return (bool)false; }
+				if (m_impl == null) { return false; }
 				bool retVal = Chilkat.NativeMethods.ClsBase_get_LastMethodSuccess((Chilkat.ClsBase *)m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -96,7 +96,7 @@ namespace Chilkat {
 		public unsafe int NumReferences {
 			get {
 				// Counts only the signature picked by Selector in the last loaded document.
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsXmlDSig_get_NumReferences(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -110,7 +110,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe int NumSignatures {
 			get {
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsXmlDSig_get_NumSignatures(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -123,7 +123,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe int RefFailReason {
 			get {
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsXmlDSig_get_RefFailReason(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;
@@ -138,7 +138,7 @@ namespace Chilkat {
 			get {
 				// Zero-based, valid from 0 to NumSignatures - 1; for example, with 3 signatures
 				// the valid values are 0, 1 and 2. The setter does not check the range.
-				if (m_impl == null) { return (int)0; }
+				if (m_impl == null) { return 0; }
 				int retVal = Chilkat.NativeMethods.ClsXmlDSig_get_Selector(m_impl);
 				System.GC.KeepAlive(this);
 				return retVal;

@@ -244,7 +244,7 @@ public partial class Crypt2 : System.IDisposable {
             ClsCrypt2 *impl = m_impl; 
             // A wrapper with no native instance reads as 0 here (false for bool properties) rather
             // than throwing. Callers cannot tell "unset" from "no instance" by the value alone.
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.byh(impl);
             // Keeps this wrapper reachable until the native call returns. Without it, the GC could
             // finalize the object during the call, because after the field read only the raw
@@ -263,7 +263,7 @@ public partial class Crypt2 : System.IDisposable {
     unsafe public int BlockSize {
         get {
             ClsCrypt2 *impl = m_impl; 
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.byf(impl);
             GC.KeepAlive(this);
             return retVal; } }
@@ -291,7 +291,7 @@ public partial class Crypt2 : System.IDisposable {
     unsafe public int HavalRounds {
         get {
             ClsCrypt2 *impl = m_impl; 
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.bxk(impl);
             GC.KeepAlive(this);
             return retVal; }
@@ -318,7 +318,7 @@ public partial class Crypt2 : System.IDisposable {
     unsafe public int InitialCount {
         get {
             ClsCrypt2 *impl = m_impl; 
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.bxg(impl);
             GC.KeepAlive(this);
             return retVal; }
@@ -332,7 +332,7 @@ public partial class Crypt2 : System.IDisposable {
     unsafe public int IterationCount {
         get {
             ClsCrypt2 *impl = m_impl; 
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.bxe(impl);
             GC.KeepAlive(this);
             return retVal; }
@@ -343,7 +343,7 @@ public partial class Crypt2 : System.IDisposable {
     unsafe public int KeyLength {
         get {
             ClsCrypt2 *impl = m_impl; 
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.bxa(impl);
             GC.KeepAlive(this);
             return retVal; }
@@ -389,7 +389,7 @@ public partial class Crypt2 : System.IDisposable {
     unsafe public int PaddingScheme {
         get {
             ClsCrypt2 *impl = m_impl; 
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.bwn(impl);
             GC.KeepAlive(this);
             return retVal; }
@@ -403,7 +403,7 @@ public partial class Crypt2 : System.IDisposable {
     unsafe public int Rc2EffectiveKeyLength {
         get {
             ClsCrypt2 *impl = m_impl; 
-            if (impl == null) { return (int)0; }
+            if (impl == null) { return 0; }
             int retVal = Module1.bwf(impl);
             GC.KeepAlive(this);
             return retVal; }
@@ -468,7 +468,7 @@ public partial class SecureString : IDisposable {
             if (inst != null) { Module1.auf((RefCountedObject*)inst); }
             // Both constructors store the same value in this shared static after the Module1.auf
             // step. Keep the value and the order identical in both.
-            Module1.ta = ((int)864);
+            Module1.ta = 864;
         }
         GC.KeepAlive(this);
     }
@@ -484,7 +484,7 @@ public partial class SecureString : IDisposable {
         {
             ClsSecureString *inst = m_impl;
             if (inst != null) { Module1.auf((RefCountedObject*)inst); }
-            Module1.ta = ((int)864);
+            Module1.ta = 864;
         }
         GC.KeepAlive(this);
     }
