@@ -45,7 +45,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe void *getImpl()
 		{
-			return (void *)m_impl;
+			return m_impl;
 		}
 
 		/// <summary>

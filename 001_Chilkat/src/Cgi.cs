@@ -71,7 +71,7 @@ namespace Chilkat {
 
 		public unsafe void *getImpl()
 		{
-		    return (void *)m_impl;
+		    return m_impl;
 		}
 
 

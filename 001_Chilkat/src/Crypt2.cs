@@ -27,7 +27,7 @@ public partial class Crypt2 : System.IDisposable {
     /// by finalization.
     /// </summary>
     unsafe public void* getImpl() {
-        return (void*)m_impl; }
+        return m_impl; }
     unsafe public bool EnableEvents {
         // The U1 attributes marshal bool as a single byte at native boundaries. Here the getter
         // always reports true and the setter ignores its value, so events cannot be switched off

@@ -46,7 +46,7 @@ namespace Chilkat {
 		{
 			// No reference is added for the caller. The pointer must not be used after this
 			// wrapper is disposed.
-			return (void *)m_impl;
+			return m_impl;
 		}
 
 		/// <summary>

@@ -47,7 +47,7 @@ namespace Chilkat {
     // Used internally.
     public unsafe void* getImpl()
     {
-        return (void*)m_impl;
+        return m_impl;
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ namespace Chilkat {
     // Used internally.
     public unsafe void* getImpl()
     {
-        return (void*)m_impl;
+        return m_impl;
     }
     #region InnerClasses
 

@@ -43,7 +43,7 @@ public partial class JavaKeyStore: IDisposable {
  
   public unsafe void * getImpl()
     {
-    return (void *)m_impl;
+    return m_impl;
     }
 
   // PropertyCodeGen: BoolProperty

@@ -48,7 +48,7 @@ namespace Chilkat
         /// </summary>
         public unsafe void * getImpl()
         {
-            return (void *)this.m_impl;
+            return this.m_impl;
         }
 
 

@@ -42,7 +42,7 @@ public partial class Mime : IDisposable {
     /// Returns the underlying native implementation pointer.
     /// </summary>
     public unsafe void *getImpl() {
-	return (void *)m_impl;
+	return m_impl;
     }
 
     /// <summary>

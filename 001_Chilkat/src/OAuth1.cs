@@ -61,7 +61,7 @@ public partial class OAuth1 : IDisposable {
     /// Returns the underlying native implementation pointer.
     /// </summary>
     public unsafe void *getImpl() {
-	return (void *)m_impl;
+	return m_impl;
     }
 
     /// <summary>

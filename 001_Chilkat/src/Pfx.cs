@@ -37,7 +37,7 @@ namespace Chilkat {
 		/// </summary>
 		public unsafe void *getImpl()
 		{
-			return (void *)m_impl;
+			return m_impl;
 		}
 
 		public unsafe bool LastMethodSuccess {

@@ -52,7 +52,7 @@ public partial class PrivateKey : IDisposable {
   /// alive and not disposed.
   /// </summary>
   public unsafe void* getImpl() {
-    return (void*)m_impl;
+    return m_impl;
   }
 
   /// <summary>

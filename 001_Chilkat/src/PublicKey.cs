@@ -38,7 +38,7 @@ public partial class PublicKey : IDisposable {
   /// Raw pointer with no added reference; valid only while this wrapper lives.
   /// </summary>
   public unsafe void* getImpl() {
-    return (void*)m_impl;
+    return m_impl;
   }
 
   public unsafe bool Empty {

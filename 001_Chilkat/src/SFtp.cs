@@ -21,7 +21,7 @@ public partial class SFtp : IDisposable
 	/// wrapper is alive and undisposed.
 	/// </summary>
 	public unsafe void* getImpl() {
-		return (void *)m_impl;
+		return m_impl;
 	}
 
 	/// <summary>

@@ -43,7 +43,7 @@ public partial class SFtpDir : IDisposable
     }
 
 	public unsafe void* getImpl() {
-		return (void *)m_impl;
+		return m_impl;
 	}
 
 	public unsafe bool LastMethodSuccess { [return: MarshalAs(UnmanagedType.U1)]get {

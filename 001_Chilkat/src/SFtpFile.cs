@@ -59,7 +59,7 @@ namespace Chilkat
             {
                 // No reference is added here. The pointer stays valid only while something else
                 // still holds a reference to it.
-                return (void*)m_impl;
+                return m_impl;
             }
 
             public unsafe int Gid

@@ -298,7 +298,7 @@ namespace Chilkat
 
             public unsafe void* getImpl()
             {
-                return (void*)m_impl;
+                return m_impl;
             }
             public unsafe bool AbortCurrent
             {

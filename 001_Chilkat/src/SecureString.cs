@@ -48,7 +48,7 @@ public partial class SecureString : IDisposable {
         GC.KeepAlive(this);
     }
     unsafe public void* getImpl() {
-        return (void*)m_impl; }
+        return m_impl; }
     unsafe public bool LastMethodSuccess {
         [return: MarshalAs(UnmanagedType.U1)]
         get {

@@ -59,7 +59,7 @@ namespace Chilkat {
 
 		public unsafe void* getImpl()
 		{
-			return (void*)m_impl;
+			return m_impl;
 		}
 
 		public bool LastMethodSuccess

@@ -41,7 +41,7 @@ namespace Chilkat {
 		{
 			// The pointer is not reference-counted for the caller; disposing this Spider leaves it
 			// dangling.
-			return (void*)m_impl;
+			return m_impl;
 		}
 
 		public bool EnableEvents {

@@ -20,7 +20,7 @@ public partial class Ssh: IDisposable {
   /// </summary>
   public unsafe void * getImpl()
     {
-    return (void *)m_impl;
+    return m_impl;
     }
  
   /// <summary>

@@ -51,7 +51,7 @@ namespace Chilkat {
             Dispose(false);
         }
         public unsafe void* getImpl() {
-            return (void*)m_impl;
+            return m_impl;
         }
         /// <summary>
         /// Always reports true, and ignores anything assigned to it.

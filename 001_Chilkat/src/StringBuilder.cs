@@ -50,7 +50,7 @@ namespace Chilkat
         /// </summary>
         public unsafe void * getImpl()
         {
-            return (void *)this.m_impl;
+            return this.m_impl;
         }
 
 

@@ -67,7 +67,7 @@ namespace Chilkat
 		{
 			// The raw pointer is returned without taking a reference, so a caller must not use it
 			// after this wrapper has been disposed or has had its impl replaced.
-			return (void*)m_impl;
+			return m_impl;
 		}
 	/// <summary>
 	/// Always true. Setting this property has no effect.

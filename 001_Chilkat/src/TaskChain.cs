@@ -62,7 +62,7 @@ namespace Chilkat
 					/// <returns>No Description</returns>
 			public unsafe void * getImpl()
 		{
-			return (void*)m_impl;
+			return m_impl;
 		}
 	/// <summary>
 	/// Always true. Setting this property has no effect.

@@ -45,7 +45,7 @@ public partial class TrustedRoots : IDisposable {
   /// Raw pointer with no added reference; valid only while this wrapper lives.
   /// </summary>
   public unsafe void* getImpl() {
-    return (void*)m_impl;
+    return m_impl;
   }
 
   /// <summary>

@@ -68,7 +68,7 @@ namespace Chilkat {
 		{
 			// Returns the raw pointer without adding a reference; the caller must not release it,
 			// and it is invalid once this wrapper is disposed.
-			return (void *)m_impl;
+			return m_impl;
 		}
 
         /// <summary>

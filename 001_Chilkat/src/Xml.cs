@@ -47,7 +47,7 @@ namespace Chilkat {
 		{
 			// The raw pointer is returned without adding a reference. It is valid only while this
 			// wrapper is alive and not yet disposed.
-			return (void *)m_impl;
+			return m_impl;
 		}
 
 		/// <summary>

@@ -43,7 +43,7 @@ namespace Chilkat {
 		{
 			// Returns a borrowed pointer with no added reference; it becomes invalid after
 			// Dispose.
-			return (void *)m_impl;
+			return m_impl;
 		}
 
         /// <summary>

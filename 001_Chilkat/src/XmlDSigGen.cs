@@ -51,7 +51,7 @@ public partial class XmlDSigGen : System.IDisposable
     /// </summary>
     public unsafe void* getImpl()
     {
-        return (void*)m_impl;
+        return m_impl;
     }
 
 

@@ -46,7 +46,7 @@ public partial class Xmp : System.IDisposable
     /// </summary>
     public unsafe void* getImpl()
     {
-        return (void*)m_impl;
+        return m_impl;
     }
 
 

@@ -45,7 +45,7 @@ public partial class ZipEntry : System.IDisposable
     /// </summary>
     public unsafe void* getImpl()
     {
-        return (void*)m_impl;
+        return m_impl;
     }
 
 
