@@ -47,8 +47,7 @@ namespace QRGenerator
             // PngByteQRCode writes the PNG bytes itself, without System.Drawing. With quiet zones,
             // a version 1 symbol is 21 modules plus 4 on each side, so 29 × 20 = 580 px square at
             // the default scale.
-            string base64String = Convert.ToBase64String(qrCode.GetGraphic(this.PixelsPerModule, drawQuietZones: true));
-            return base64String;
+            return Convert.ToBase64String(qrCode.GetGraphic(this.PixelsPerModule, drawQuietZones: true));
         }
 
         /// <summary>
@@ -59,7 +58,6 @@ namespace QRGenerator
         /// <returns></returns>
         public string GenerateQRCodeAsFile(string qrText, string file)
         {
-            string genererated;
             try
             {
                 using QRCodeGenerator qrGenerator = new QRCodeGenerator();
@@ -73,14 +71,12 @@ namespace QRGenerator
                 // Image.Save replaces any file already at this path. The folder must already
                 // exist, or Save throws and the error text is returned.
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-                genererated = file;
-                return genererated;
+                return file;
             }
             catch (Exception e)
             {
 
-                string error = "Erreur de generation de QRcode texte!";
-                return error;
+                return "Erreur de generation de QRcode texte!";
             }
 
         }
@@ -98,7 +94,6 @@ namespace QRGenerator
         {
             try
             {
-                string generatedfile;
                 // The Url payload builds the string to encode from qrUrl, and that string is
                 // encoded instead of the raw argument.
                 var url = new QRCoder.PayloadGenerator.Url(qrUrl);
@@ -108,13 +103,11 @@ namespace QRGenerator
                 using QRCode qrCode = new QRCode(qrCodeData);
                 using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-                generatedfile = file;
-                return generatedfile;
+                return file;
             }
             catch (Exception e)
             {
-                string error = "Erreur de generation du QRcode pour Web!";
-                return error;
+                return "Erreur de generation du QRcode pour Web!";
             }
         }
 
@@ -130,7 +123,6 @@ namespace QRGenerator
         {
             try
             {
-                string genesavefile;
                 using QRCoder.QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 // The payload packs address, subject and body into one string that a mail app can
                 // open as a draft.
@@ -140,15 +132,13 @@ namespace QRGenerator
                 using QRCode qrCode = new QRCode(qrCodeData);
                 using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-                genesavefile = file;
-                return genesavefile;
+                return file;
 
             }
             catch (Exception e)
             {
 
-                string error = "Erreur de generation du QRcode Mail!";
-                return error;
+                return "Erreur de generation du QRcode Mail!";
             }
         }
 
@@ -163,22 +153,19 @@ namespace QRGenerator
         {
             try
             {
-                string savegeneratedFile;
                 using QRCodeGenerator qrGenerator = new QRCodeGenerator();
                 // The GEO encoding produces a geo:<latitude>,<longitude> URI, so the latitude goes first.
-                QRCoder.PayloadGenerator.Geolocation mapparts = new QRCoder.PayloadGenerator.Geolocation(latitude, longitude, QRCoder.PayloadGenerator.Geolocation.GeolocationEncoding.GEO);
-                string payloadUrlWithName = mapparts.ToString();
-                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrlWithName, QRCodeGenerator.ECCLevel.Q);
+                QRCoder.PayloadGenerator.Geolocation geolocation = new QRCoder.PayloadGenerator.Geolocation(latitude, longitude, QRCoder.PayloadGenerator.Geolocation.GeolocationEncoding.GEO);
+                string payload = geolocation.ToString();
+                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payload, QRCodeGenerator.ECCLevel.Q);
                 using QRCode qrCode = new QRCode(qrCodeData);
                 using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-                savegeneratedFile = file;
-                return savegeneratedFile;
+                return file;
             }
             catch (Exception e)
             {
-                string error = "Erreur de generation du QRcode Google Map!";
-                return error;
+                return "Erreur de generation du QRcode Google Map!";
             }
         }
 
@@ -190,21 +177,18 @@ namespace QRGenerator
         {
             try
             {
-                string savegeneratedFile;
                 using QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                QRCoder.PayloadGenerator.PhoneNumber mapparts = new QRCoder.PayloadGenerator.PhoneNumber(telephone);
-                string payloadUrlWithName = mapparts.ToString();
-                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrlWithName, QRCodeGenerator.ECCLevel.Q);
+                QRCoder.PayloadGenerator.PhoneNumber phoneNumber = new QRCoder.PayloadGenerator.PhoneNumber(telephone);
+                string payload = phoneNumber.ToString();
+                using QRCodeData qrCodeData = qrGenerator.CreateQrCode(payload, QRCodeGenerator.ECCLevel.Q);
                 using QRCode qrCode = new QRCode(qrCodeData);
                 using Image qrCodeImage = qrCode.GetGraphic(this.PixelsPerModule);
                 qrCodeImage.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-                savegeneratedFile = file;
-                return savegeneratedFile;
+                return file;
             }
             catch (Exception e)
             {
-                string error = "Erreur de generation du QRcode Google Map!";
-                return error;
+                return "Erreur de generation du QRcode Google Map!";
             }
         }
 
