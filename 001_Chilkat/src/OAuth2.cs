@@ -79,7 +79,6 @@ namespace Chilkat {
     /// </summary>
     public unsafe string	FailureInfo { get { return getString(Module1.OAuth2_getFailureInfo); } }
     public unsafe string	LastErrorText { get { return getString((impl, x) => Module1.CkObject_getLastErrorText((ClsBase*)impl, x)); } }
-    public unsafe string	LastErrorXml { get { return getString((impl, x) => Module1.CkObject_getLastErrorXml((ClsBase*)impl, x)); } }
 
     public unsafe bool	CodeChallenge { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] get {
                 ClsOAuth2* stack_this_impl = m_impl;

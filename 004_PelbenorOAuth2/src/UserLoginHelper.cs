@@ -156,7 +156,6 @@ namespace Pelbenor.OAuth2 {
                 if (oauth2.AuthFlowState == 4) {
                     throw new Exception("Access denied");
                 }
-                string failure = oauth2.LastErrorXml;
                 string s = oauth2.FailureInfo;
                 if (string.IsNullOrWhiteSpace(s)) {
                     s = "Authorization failed. Reason not specified";

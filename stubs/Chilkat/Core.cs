@@ -120,11 +120,6 @@ internal static unsafe partial class Module1
     internal static bool atf(ClsBase* p) { return Obj(p).LastMethodSuccess; }
     internal static void ate(ClsBase* p, bool v) { Obj(p).LastMethodSuccess = v; }
     internal static void CkObject_getLastErrorText(ClsBase* p, XString* x) { SetStr(x, Obj(p).LastErrorText); }
-    internal static void CkObject_getLastErrorXml(ClsBase* p, XString* x)
-    {
-        string text = Obj(p).LastErrorText;
-        SetStr(x, text.Length == 0 ? "" : "<error>" + System.Security.SecurityElement.Escape(text) + "</error>");
-    }
     internal static void CkObject_getVersion(ClsBase* p, XString* x) { SetStr(x, CoreVersion); }
     internal static int atq(ClsBase* p) { return Obj(p).Get<int>("HeartbeatMs"); }
     internal static void atp(ClsBase* p, int v) { Obj(p).Set("HeartbeatMs", v); }
