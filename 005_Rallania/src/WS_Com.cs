@@ -33,14 +33,13 @@ namespace Rallania
 
         public String GetVersion(string composant)
         {
-            string test = "24.01.01 build 00";
             // Any other component name, including null, returns this component's own version.
             if (composant == "Chilkat")
             {
-                Chilkat.Rsa cles = new Chilkat.Rsa();
-                return cles.Version;
+                Chilkat.Rsa rsa = new Chilkat.Rsa();
+                return rsa.Version;
             }
-            return test;
+            return "24.01.01 build 00";
         }
         bool isValideKey(string key)
         {
@@ -77,16 +76,15 @@ namespace Rallania
             rsa.ImportPrivateKey(ClefPrive);
             // The signature depends only on the text and the built-in key, so the same input
             // always yields the same password.
-            string sChilkat = rsa.SignStringENC(motpasse, "base64url");
-            if (sChilkat == null)
+            string signature = rsa.SignStringENC(motpasse, "base64url");
+            if (signature == null)
             {
                 throw new System.Exception("Erreur lors de l'utilisation du composant Chilkat.");
             }
 
             // The base64url signature of a 2048-bit key is 342 characters, so the first 100 give a
             // fixed-length password; a key shorter than 600 bits would make Substring throw.
-            var str = sChilkat.Substring(0, 100);
-            return str;
+            return signature.Substring(0, 100);
 
         }
         public String TestKey()
